@@ -1,0 +1,191 @@
+using System;
+using System.Configuration;
+using System.Data;
+using System.Data.SqlClient;
+using System.Web.UI.WebControls;
+
+namespace Utility
+{
+    /// <summary>
+    /// Runs the site's stored procedures. The connection string is read from the application's
+    /// config file under the name "ConnectionString".
+    /// </summary>
+    public class Connect
+    {
+        public const string ConnectionStringName = "ConnectionString";
+
+        SqlConnection con;
+
+        static string ConnectionString
+        {
+            get { return ConfigurationManager.ConnectionStrings[ConnectionStringName].ConnectionString; }
+        }
+
+        SqlConnection OpenConnection()
+        {
+            if (con == null)
+                con = new SqlConnection(ConnectionString);
+            if (con.State != ConnectionState.Open)
+                con.Open();
+            return con;
+        }
+
+        static SqlCommand NewCommand(SqlConnection connection, string proc, SqlParameter[] p)
+        {
+            SqlCommand cmd = new SqlCommand(proc, connection);
+            cmd.CommandType = CommandType.StoredProcedure;
+            if (p != null)
+                cmd.Parameters.AddRange(p);
+            return cmd;
+        }
+
+        /// <summary>
+        /// Runs the procedure. When it returns a row, the first value of that row comes back;
+        /// else the number of rows changed.
+        /// </summary>
+        public int ExcuteProce(string proc, SqlParameter[] p)
+        {
+            using (SqlCommand cmd = NewCommand(OpenConnection(), proc, p))
+            {
+                try
+                {
+                    using (SqlDataReader reader = cmd.ExecuteReader())
+                    {
+                        do
+                        {
+                            if (reader.FieldCount > 0 && reader.Read())
+                                return reader.IsDBNull(0) ? 0 : Convert.ToInt32(reader.GetValue(0));
+                        } while (reader.NextResult());
+                        reader.Close();
+                        return reader.RecordsAffected;
+                    }
+                }
+                finally
+                {
+                    cmd.Parameters.Clear();
+                }
+            }
+        }
+
+        /// <summary>
+        /// Returns a reader on a connection of its own, so that it stays readable after
+        /// Disconnect; closing the reader closes that connection.
+        /// </summary>
+        public SqlDataReader GetDatareaderProc(string proc, SqlParameter[] p)
+        {
+            SqlConnection readerConnection = new SqlConnection(ConnectionString);
+            try
+            {
+                readerConnection.Open();
+                using (SqlCommand cmd = NewCommand(readerConnection, proc, p))
+                {
+                    try
+                    {
+                        return cmd.ExecuteReader(CommandBehavior.CloseConnection);
+                    }
+                    finally
+                    {
+                        cmd.Parameters.Clear();
+                    }
+                }
+            }
+            catch
+            {
+                readerConnection.Dispose();
+                throw;
+            }
+        }
+
+        public DataSet GetDsetProc(string proc, SqlParameter[] p)
+        {
+            DataSet ds = new DataSet();
+            using (SqlCommand cmd = NewCommand(OpenConnection(), proc, p))
+            using (SqlDataAdapter adapter = new SqlDataAdapter(cmd))
+            {
+                try
+                {
+                    adapter.Fill(ds);
+                }
+                finally
+                {
+                    cmd.Parameters.Clear();
+                }
+            }
+            return ds;
+        }
+
+        /// <summary>
+        /// The DataSet that the export methods hand on to their spreadsheets.
+        /// </summary>
+        public DataSet GetDsetProc1(string proc, SqlParameter[] p)
+        {
+            return GetDsetProc(proc, p);
+        }
+
+        /// <summary>
+        /// The first value of the first row as text, or null when there is no row.
+        /// </summary>
+        public string GetScalarProc(string proc, SqlParameter[] p)
+        {
+            using (SqlCommand cmd = NewCommand(OpenConnection(), proc, p))
+            {
+                try
+                {
+                    object value = cmd.ExecuteScalar();
+                    return value == null || value == DBNull.Value ? null : value.ToString();
+                }
+                finally
+                {
+                    cmd.Parameters.Clear();
+                }
+            }
+        }
+
+        DataTable GetTable(string proc, SqlParameter[] p)
+        {
+            DataSet ds = GetDsetProc(proc, p);
+            return ds.Tables.Count > 0 ? ds.Tables[0] : new DataTable();
+        }
+
+        /// <summary>
+        /// Fills the grid from the procedure, with a first column SNO counting the rows from 1.
+        /// </summary>
+        public void GdBind_SNO(GridView grid, string proc, SqlParameter[] p)
+        {
+            DataTable table = GetTable(proc, p);
+            DataColumn sno = table.Columns.Add("SNO", typeof(int));
+            sno.SetOrdinal(0);
+            for (int i = 0; i < table.Rows.Count; i++)
+                table.Rows[i][sno] = i + 1;
+            grid.DataSource = table;
+            grid.DataBind();
+        }
+
+        public void DdBing(DropDownList list, string proc, string textField, string valueField, SqlParameter[] p)
+        {
+            BindList(list, proc, textField, valueField, p);
+        }
+
+        public void LsBing(ListBox list, string proc, string textField, string valueField, SqlParameter[] p)
+        {
+            BindList(list, proc, textField, valueField, p);
+        }
+
+        void BindList(ListControl list, string proc, string textField, string valueField, SqlParameter[] p)
+        {
+            list.DataSource = GetTable(proc, p);
+            list.DataTextField = textField;
+            list.DataValueField = valueField;
+            list.DataBind();
+        }
+
+        public void Disconnect()
+        {
+            if (con != null)
+            {
+                con.Dispose();
+                con = null;
+            }
+        }
+    }
+}
