@@ -226,7 +226,7 @@ namespace Component
                 ObjSql = null;
                 ObjEx = null;
             }
-            return ObjSql.GetDsetProc1("Mst_Sp_Subscribe", param);
+            return ObjSql.GetDsetProc1("Mst_Sp_ContactUs", param);
         }
 
         /// <summary>

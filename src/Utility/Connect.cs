@@ -14,11 +14,20 @@ namespace Utility
     {
         public const string ConnectionStringName = "ConnectionString";
 
+        // Read once, at the first call: under Mono, System.Web's configuration takes the place of
+        // the application's config file once a control has rendered.
+        static string connectionString;
+
         SqlConnection con;
 
         static string ConnectionString
         {
-            get { return ConfigurationManager.ConnectionStrings[ConnectionStringName].ConnectionString; }
+            get
+            {
+                if (connectionString == null)
+                    connectionString = ConfigurationManager.ConnectionStrings[ConnectionStringName].ConnectionString;
+                return connectionString;
+            }
         }
 
         SqlConnection OpenConnection()
