@@ -26,3 +26,82 @@ CREATE TABLE Contact (
     UpdatedBy nvarchar(100) NOT NULL DEFAULT '',
     UpdatedOn datetime
 );
+
+CREATE TABLE Country (
+    CountryID integer PRIMARY KEY AUTOINCREMENT,
+    CountryName nvarchar(200) NOT NULL DEFAULT '',
+    CountryAlias nvarchar(200) NOT NULL DEFAULT '',
+    CountryCode nvarchar(20) NOT NULL DEFAULT '',
+    CountryCodeOfPhoe nvarchar(20) NOT NULL DEFAULT '',
+    ActiveStatus int NOT NULL DEFAULT 0,
+    UpdatedBy nvarchar(100) NOT NULL DEFAULT '',
+    UpdatedOn datetime
+);
+
+CREATE TABLE State (
+    StateID integer PRIMARY KEY AUTOINCREMENT,
+    CountryID int NOT NULL DEFAULT 0,
+    StateName nvarchar(200) NOT NULL DEFAULT '',
+    StateAlias nvarchar(200) NOT NULL DEFAULT '',
+    ActiveStatus int NOT NULL DEFAULT 0,
+    UpdatedBy nvarchar(100) NOT NULL DEFAULT '',
+    UpdatedOn datetime
+);
+
+CREATE TABLE City (
+    CityID integer PRIMARY KEY AUTOINCREMENT,
+    CityName nvarchar(200) NOT NULL DEFAULT '',
+    StateID int NOT NULL DEFAULT 0,
+    CountryID int NOT NULL DEFAULT 0,
+    CityAlias nvarchar(200) NOT NULL DEFAULT '',
+    ActiveStatus int NOT NULL DEFAULT 0,
+    UpdatedBy nvarchar(100) NOT NULL DEFAULT '',
+    UpdatedOn datetime
+);
+
+CREATE TABLE Location (
+    LocationID integer PRIMARY KEY AUTOINCREMENT,
+    LocationName nvarchar(200) NOT NULL DEFAULT '',
+    LocationPinCode nvarchar(20) NOT NULL DEFAULT '',
+    CountryID int NOT NULL DEFAULT 0,
+    StateID int NOT NULL DEFAULT 0,
+    CityID int NOT NULL DEFAULT 0,
+    LocationAlias nvarchar(200) NOT NULL DEFAULT '',
+    ActiveStatus int NOT NULL DEFAULT 0,
+    UpdatedBy nvarchar(100) NOT NULL DEFAULT '',
+    UpdatedOn datetime
+);
+
+CREATE TABLE StoreLocator (
+    StoreLocatorID integer PRIMARY KEY AUTOINCREMENT,
+    StoreLocatorTitle nvarchar(200) NOT NULL DEFAULT '',
+    StorelocatorType nvarchar(100) NOT NULL DEFAULT '',
+    Address nvarchar(1000) NOT NULL DEFAULT '',
+    latitude nvarchar(50) NOT NULL DEFAULT '',
+    longitude nvarchar(50) NOT NULL DEFAULT '',
+    StateID int NOT NULL DEFAULT 0,
+    CityID int NOT NULL DEFAULT 0,
+    LocationID int NOT NULL DEFAULT 0,
+    StorelocatorPhone nvarchar(50) NOT NULL DEFAULT '',
+    StorelocatorEmail nvarchar(200) NOT NULL DEFAULT '',
+    MapLink nvarchar(1000) NOT NULL DEFAULT '',
+    FSSAI nvarchar(100) NOT NULL DEFAULT '',
+    DisplayOrder int NOT NULL DEFAULT 0,
+    ActiveStatus int NOT NULL DEFAULT 0,
+    UpdatedBy nvarchar(100) NOT NULL DEFAULT '',
+    UpdatedOn datetime
+);
+
+CREATE TABLE UserType (
+    UserTypeID integer PRIMARY KEY AUTOINCREMENT,
+    UserTypeName nvarchar(200) NOT NULL DEFAULT '',
+    UserTypeNameURL nvarchar(200) NOT NULL DEFAULT '',
+    DisplayOrder int NOT NULL DEFAULT 0,
+    ActiveStatus int NOT NULL DEFAULT 0,
+    MetaTitle nvarchar(400) NOT NULL DEFAULT '',
+    MetaKeywords nvarchar(1000) NOT NULL DEFAULT '',
+    MetaDescriptions nvarchar(2000) NOT NULL DEFAULT '',
+    MetaSchema nvarchar(4000) NOT NULL DEFAULT '',
+    UpdatedBy nvarchar(100) NOT NULL DEFAULT '',
+    UpdatedOn datetime
+);

@@ -225,7 +225,7 @@ namespace Component
         {
             // The array length must equal the number of slots filled. An unset slot stays null
             // inside the array passed to the helper.
-            SqlParameter[] param = new SqlParameter[15];
+            SqlParameter[] param = new SqlParameter[17];
             try
             {
                 param[0] = new SqlParameter("@Action", "SaveNewStoreLocator");
@@ -242,11 +242,11 @@ namespace Component
                 param[11] = new SqlParameter("@UpdatedOn", Updatedon);
 
 
-                param[10] = new SqlParameter("@StorelocatorPhone", StorelocatorPhone);
-                param[11] = new SqlParameter("@StorelocatorEmail", StorelocatorEmail);
-                param[12] = new SqlParameter("@MapLink", MapLink);
-                param[13] = new SqlParameter("@FSSAI", FSSAI);
-                param[14] = new SqlParameter("@DisplayOrder", DisplayOrder);
+                param[12] = new SqlParameter("@StorelocatorPhone", StorelocatorPhone);
+                param[13] = new SqlParameter("@StorelocatorEmail", StorelocatorEmail);
+                param[14] = new SqlParameter("@MapLink", MapLink);
+                param[15] = new SqlParameter("@FSSAI", FSSAI);
+                param[16] = new SqlParameter("@DisplayOrder", DisplayOrder);
                 return ObjSql.ExcuteProce("Mst_Sp_Storelocator", param);
             }
             catch (Exception Ex)

@@ -3,6 +3,7 @@ using System.Data;
 using System.Linq;
 using System.Web.UI.WebControls;
 using Xunit;
+using static Component.Tests.Lists;
 
 namespace Component.Tests
 {
@@ -36,7 +37,7 @@ namespace Component.Tests
             Assert.Equal(1, new Subscribe { SubscribeID = int.Parse(saved.Value) }.DeleteSubscriptionDataBySubscriptionID());
             var all = new GridView();
             new Subscribe().SelectAllSubscriptiondata(all);
-            Assert.DoesNotContain(Enumerable.Range(0, all.Rows.Count), i => Cell(all, i, "EmailID") == first);
+            Assert.DoesNotContain(first, Column(all, "EmailID"));
         }
 
         [Fact]
@@ -50,7 +51,7 @@ namespace Component.Tests
             var grid = new GridView();
             new Contact { EnquiryType = type }.SelectAllEnquiry(grid);
             Assert.Single(grid.Rows);
-            Assert.Equal("Rao &amp; Co", Cell(grid, 0, "CompanyName"));
+            Assert.Equal("Rao & Co", Cell(grid, 0, "CompanyName"));
             int id = int.Parse(Cell(grid, 0, "ContactID"));
 
             var recent = new GridView();
@@ -70,13 +71,6 @@ namespace Component.Tests
             Assert.Equal(1, new Contact { ContactID = id }.DeleteEnquiryByEnquiryID());
             using (var reader = new Contact { ContactID = id }.SelectEnquiryByEnquiryID())
                 Assert.False(reader.Read());
-        }
-
-        /// <summary>The text of a grid cell, found by the column's header.</summary>
-        internal static string Cell(GridView grid, int row, string column)
-        {
-            int index = Enumerable.Range(0, grid.HeaderRow.Cells.Count).First(i => grid.HeaderRow.Cells[i].Text == column);
-            return grid.Rows[row].Cells[index].Text;
         }
     }
 }
