@@ -105,3 +105,82 @@ CREATE TABLE UserType (
     UpdatedBy nvarchar(100) NOT NULL DEFAULT '',
     UpdatedOn datetime
 );
+
+CREATE TABLE Customer (
+    CustomerID integer PRIMARY KEY AUTOINCREMENT,
+    CustomerName nvarchar(200) NOT NULL DEFAULT '',
+    CustomerEmailID nvarchar(200) NOT NULL DEFAULT '' COLLATE NOCASE,
+    CustomerMobileNo nvarchar(50) NOT NULL DEFAULT '',
+    CustomerPassword nvarchar(200) NOT NULL DEFAULT '',
+    CustomerRegisterBy nvarchar(50) NOT NULL DEFAULT '',
+    CustomerCompany nvarchar(200) NOT NULL DEFAULT '',
+    CustomerDesignation nvarchar(200) NOT NULL DEFAULT '',
+    CustomerCity nvarchar(200) NOT NULL DEFAULT '',
+    CustomerModeOfCommunication nvarchar(100) NOT NULL DEFAULT '',
+    CustomerGSTNo nvarchar(50) NOT NULL DEFAULT '',
+    CustomerGender nvarchar(20) NOT NULL DEFAULT '',
+    CustomerDP nvarchar(400) NOT NULL DEFAULT '',
+    BillingAddress nvarchar(1000) NOT NULL DEFAULT '',
+    StateID int NOT NULL DEFAULT 0,
+    CityID int NOT NULL DEFAULT 0,
+    LocationID int NOT NULL DEFAULT 0,
+    FBID nvarchar(200) NOT NULL DEFAULT '',
+    TwitterID nvarchar(200) NOT NULL DEFAULT '',
+    GoogleID nvarchar(200) NOT NULL DEFAULT '',
+    ActiveStatus int NOT NULL DEFAULT 0,
+    RegistrationDate datetime,
+    UpdatedBy nvarchar(100) NOT NULL DEFAULT '',
+    UpdatedOn datetime
+);
+
+-- Customers deleted by the admin, with the feedback and grade given at the deletion.
+CREATE TABLE CustomerDeleted (
+    CustomerID int NOT NULL,
+    CustomerName nvarchar(200) NOT NULL DEFAULT '',
+    CustomerEmailID nvarchar(200) NOT NULL DEFAULT '',
+    FeedBack nvarchar(4000) NOT NULL DEFAULT '',
+    CustomerGrade nvarchar(50) NOT NULL DEFAULT '',
+    DeletedOn datetime DEFAULT CURRENT_TIMESTAMP
+);
+
+-- One row per order number given out.
+CREATE TABLE CustomerOrderNo (
+    OrderNo integer PRIMARY KEY AUTOINCREMENT,
+    IssuedOn datetime DEFAULT CURRENT_TIMESTAMP
+);
+
+CREATE TABLE CustomerOrder (
+    CustomerOrderID integer PRIMARY KEY AUTOINCREMENT,
+    OrderNo int NOT NULL,
+    OrderDate datetime,
+    CustomerID int NOT NULL DEFAULT 0,
+    CustomerName nvarchar(200) NOT NULL DEFAULT '',
+    CustomerMobileNo nvarchar(50) NOT NULL DEFAULT '',
+    CustomerEmailID nvarchar(200) NOT NULL DEFAULT '',
+    CustomerCompanyName nvarchar(200) NOT NULL DEFAULT '',
+    CustomerAddress nvarchar(1000) NOT NULL DEFAULT '',
+    CustomerState nvarchar(200) NOT NULL DEFAULT '',
+    CustomerGSTNo nvarchar(50) NOT NULL DEFAULT '',
+    BestSellingReportID int NOT NULL DEFAULT 0,
+    BestSellingReportTitle nvarchar(400) NOT NULL DEFAULT '',
+    BestSellingReportCategoryName nvarchar(200) NOT NULL DEFAULT '',
+    OrderTotalMRP int NOT NULL DEFAULT 0,
+    OrderTotalGST int NOT NULL DEFAULT 0,
+    OrderTotalPayable int NOT NULL DEFAULT 0,
+    PaymentOption nvarchar(100) NOT NULL DEFAULT '',
+    TransactionID nvarchar(200) NOT NULL DEFAULT '',
+    InvoiceNo nvarchar(100) NOT NULL DEFAULT '',
+    TransactionStatus nvarchar(100) NOT NULL DEFAULT '',
+    UpdatedBy nvarchar(100) NOT NULL DEFAULT '',
+    UpdatedOn datetime
+);
+
+CREATE TABLE CustomerWishList (
+    CustomerWishListID integer PRIMARY KEY AUTOINCREMENT,
+    CustomerID int NOT NULL,
+    WishListType nvarchar(100) NOT NULL DEFAULT '',
+    WishListID int NOT NULL,
+    PostedDate datetime DEFAULT CURRENT_TIMESTAMP,
+    UpdatedBy nvarchar(100) NOT NULL DEFAULT '',
+    UpdatedOn datetime
+);
