@@ -184,3 +184,130 @@ CREATE TABLE CustomerWishList (
     UpdatedBy nvarchar(100) NOT NULL DEFAULT '',
     UpdatedOn datetime
 );
+
+CREATE TABLE Banner (
+    BannerID integer PRIMARY KEY AUTOINCREMENT,
+    BannerType nvarchar(100) NOT NULL DEFAULT '',
+    BannerTitle nvarchar(400) NOT NULL DEFAULT '',
+    BannerImage nvarchar(400) NOT NULL DEFAULT '',
+    BannerImage1 nvarchar(400) NOT NULL DEFAULT '',
+    BannerSmallDecription nvarchar(2000) NOT NULL DEFAULT '',
+    BannerLink nvarchar(400) NOT NULL DEFAULT '',
+    DisplayOrder int NOT NULL DEFAULT 0,
+    ActiveStatus int NOT NULL DEFAULT 0,
+    UpdatedBy nvarchar(100) NOT NULL DEFAULT '',
+    UpdatedOn datetime
+);
+
+CREATE TABLE CMS (
+    CMSID integer PRIMARY KEY AUTOINCREMENT,
+    CMSTitle nvarchar(400) NOT NULL DEFAULT '',
+    CMSTitleURL nvarchar(400) NOT NULL DEFAULT '',
+    SmallImg nvarchar(400) NOT NULL DEFAULT '',
+    LargeImg nvarchar(400) NOT NULL DEFAULT '',
+    SmallDescription nvarchar(4000) NOT NULL DEFAULT '',
+    Descriptions ntext NOT NULL DEFAULT '',
+    Banner1Heading nvarchar(400) NOT NULL DEFAULT '',
+    Banner1Punchline nvarchar(400) NOT NULL DEFAULT '',
+    Banner2Heading nvarchar(400) NOT NULL DEFAULT '',
+    Banner2Punchline nvarchar(400) NOT NULL DEFAULT '',
+    DisplayOrder int NOT NULL DEFAULT 0,
+    DisplyaOnHome int NOT NULL DEFAULT 0,
+    ActiveStatus int NOT NULL DEFAULT 0,
+    MetaTitle nvarchar(400) NOT NULL DEFAULT '',
+    MetaKeywords nvarchar(1000) NOT NULL DEFAULT '',
+    MetaDescriptions nvarchar(2000) NOT NULL DEFAULT '',
+    MetaSchema nvarchar(4000) NOT NULL DEFAULT '',
+    PostedDate datetime DEFAULT CURRENT_TIMESTAMP,
+    UpdatedBy nvarchar(100) NOT NULL DEFAULT '',
+    UpdatedOn datetime
+);
+
+CREATE TABLE ClientLogo (
+    ClientLogoID integer PRIMARY KEY AUTOINCREMENT,
+    ClientLogoName nvarchar(200) NOT NULL DEFAULT '',
+    ClientLogoNameURL nvarchar(200) NOT NULL DEFAULT '',
+    ClientLogoImages nvarchar(400) NOT NULL DEFAULT '',
+    ClientDescriptions nvarchar(4000) NOT NULL DEFAULT '',
+    DisplayOrder int NOT NULL DEFAULT 0,
+    ActiveStatus int NOT NULL DEFAULT 0,
+    DisplayOnHome int NOT NULL DEFAULT 0,
+    MetaTitle nvarchar(400) NOT NULL DEFAULT '',
+    MetaKeywords nvarchar(1000) NOT NULL DEFAULT '',
+    MetaDescriptions nvarchar(2000) NOT NULL DEFAULT '',
+    MetaSchema nvarchar(4000) NOT NULL DEFAULT '',
+    UpdatedBy nvarchar(100) NOT NULL DEFAULT '',
+    UpdatedOn datetime
+);
+
+CREATE TABLE Team (
+    TeamID integer PRIMARY KEY AUTOINCREMENT,
+    TeamName nvarchar(200) NOT NULL DEFAULT '',
+    TeamNameURL nvarchar(200) NOT NULL DEFAULT '',
+    TeamImages nvarchar(400) NOT NULL DEFAULT '',
+    TeamType nvarchar(100) NOT NULL DEFAULT '',
+    TeamLinkedInLink nvarchar(400) NOT NULL DEFAULT '',
+    TeamTwitterLink nvarchar(400) NOT NULL DEFAULT '',
+    TeamMessage nvarchar(4000) NOT NULL DEFAULT '',
+    DisplayOrder int NOT NULL DEFAULT 0,
+    ActiveStatus int NOT NULL DEFAULT 0,
+    DisplayOnHome int NOT NULL DEFAULT 0,
+    MetaTitle nvarchar(400) NOT NULL DEFAULT '',
+    MetaKeywords nvarchar(1000) NOT NULL DEFAULT '',
+    MetaDescriptions nvarchar(2000) NOT NULL DEFAULT '',
+    MetaSchema nvarchar(4000) NOT NULL DEFAULT '',
+    UpdatedBy nvarchar(100) NOT NULL DEFAULT '',
+    UpdatedOn datetime
+);
+
+CREATE TABLE Testimonial (
+    TestimonialID integer PRIMARY KEY AUTOINCREMENT,
+    TestimonialName nvarchar(200) NOT NULL DEFAULT '',
+    TestimonialNameURL nvarchar(200) NOT NULL DEFAULT '',
+    TestimonialImages nvarchar(400) NOT NULL DEFAULT '',
+    TestimonialPunchline nvarchar(400) NOT NULL DEFAULT '',
+    TestimonialVideo nvarchar(400) NOT NULL DEFAULT '',
+    TestimonialMessage nvarchar(4000) NOT NULL DEFAULT '',
+    DisplayOrder int NOT NULL DEFAULT 0,
+    ActiveStatus int NOT NULL DEFAULT 0,
+    DisplayOnHome int NOT NULL DEFAULT 0,
+    DisplayOnConferences int NOT NULL DEFAULT 0,
+    MetaTitle nvarchar(400) NOT NULL DEFAULT '',
+    MetaKeywords nvarchar(1000) NOT NULL DEFAULT '',
+    MetaDescriptions nvarchar(2000) NOT NULL DEFAULT '',
+    MetaSchema nvarchar(4000) NOT NULL DEFAULT '',
+    UpdatedBy nvarchar(100) NOT NULL DEFAULT '',
+    UpdatedOn datetime
+);
+
+CREATE TABLE GalleryCategory (
+    GalleryCategoryID integer PRIMARY KEY AUTOINCREMENT,
+    GalleryCategoryName nvarchar(200) NOT NULL DEFAULT '',
+    GalleryCategoryNameURL nvarchar(200) NOT NULL DEFAULT '',
+    GalleryCategoryImages nvarchar(400) NOT NULL DEFAULT '',
+    DisplayOrder int NOT NULL DEFAULT 0,
+    ActiveStatus int NOT NULL DEFAULT 0,
+    MetaTitle nvarchar(400) NOT NULL DEFAULT '',
+    MetaKeywords nvarchar(1000) NOT NULL DEFAULT '',
+    MetaDescriptions nvarchar(2000) NOT NULL DEFAULT '',
+    MetaSchema nvarchar(4000) NOT NULL DEFAULT '',
+    UpdatedBy nvarchar(100) NOT NULL DEFAULT '',
+    UpdatedOn datetime
+);
+
+CREATE TABLE Gallery (
+    GalleryID integer PRIMARY KEY AUTOINCREMENT,
+    GalleryCategoryID int NOT NULL DEFAULT 0,
+    GalleryName nvarchar(200) NOT NULL DEFAULT '',
+    GalleryNameURL nvarchar(200) NOT NULL DEFAULT '',
+    GalleryImage nvarchar(400) NOT NULL DEFAULT '',
+    DisplayOrder int NOT NULL DEFAULT 0,
+    ActiveStatus int NOT NULL DEFAULT 0,
+    DisplayForUserOrPublic int NOT NULL DEFAULT 0,
+    MetaTitle nvarchar(400) NOT NULL DEFAULT '',
+    MetaKeywords nvarchar(1000) NOT NULL DEFAULT '',
+    MetaDescriptions nvarchar(2000) NOT NULL DEFAULT '',
+    MetaSchema nvarchar(4000) NOT NULL DEFAULT '',
+    UpdatedBy nvarchar(100) NOT NULL DEFAULT '',
+    UpdatedOn datetime
+);
