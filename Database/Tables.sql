@@ -311,3 +311,134 @@ CREATE TABLE Gallery (
     UpdatedBy nvarchar(100) NOT NULL DEFAULT '',
     UpdatedOn datetime
 );
+
+CREATE TABLE AnalysisAndOpinionPaperCategory (
+    AnalysisAndOpinionPaperCategoryID integer PRIMARY KEY AUTOINCREMENT,
+    AnalysisAndOpinionPaperCategoryName nvarchar(200) NOT NULL DEFAULT '',
+    AnalysisAndOpinionPaperCategoryNameURL nvarchar(200) NOT NULL DEFAULT '',
+    DisplayOrder int NOT NULL DEFAULT 0,
+    ActiveStatus int NOT NULL DEFAULT 0,
+    MetaTitle nvarchar(400) NOT NULL DEFAULT '',
+    MetaKeywords nvarchar(1000) NOT NULL DEFAULT '',
+    MetaDescriptions nvarchar(2000) NOT NULL DEFAULT '',
+    MetaSchema nvarchar(4000) NOT NULL DEFAULT '',
+    UpdatedBy nvarchar(100) NOT NULL DEFAULT '',
+    UpdatedOn datetime
+);
+
+CREATE TABLE ConclusionPaperCategory (
+    ConclusionPaperCategoryID integer PRIMARY KEY AUTOINCREMENT,
+    ConclusionPaperCategoryName nvarchar(200) NOT NULL DEFAULT '',
+    ConclusionPaperCategoryNameURL nvarchar(200) NOT NULL DEFAULT '',
+    DisplayOrder int NOT NULL DEFAULT 0,
+    ActiveStatus int NOT NULL DEFAULT 0,
+    MetaTitle nvarchar(400) NOT NULL DEFAULT '',
+    MetaKeywords nvarchar(1000) NOT NULL DEFAULT '',
+    MetaDescriptions nvarchar(2000) NOT NULL DEFAULT '',
+    MetaSchema nvarchar(4000) NOT NULL DEFAULT '',
+    UpdatedBy nvarchar(100) NOT NULL DEFAULT '',
+    UpdatedOn datetime
+);
+
+CREATE TABLE BestSellingReportCategory (
+    BestSellingReportCategoryID integer PRIMARY KEY AUTOINCREMENT,
+    BestSellingReportCategoryName nvarchar(200) NOT NULL DEFAULT '',
+    BestSellingReportCategoryNameURL nvarchar(200) NOT NULL DEFAULT '',
+    DisplayOrder int NOT NULL DEFAULT 0,
+    ActiveStatus int NOT NULL DEFAULT 0,
+    MetaTitle nvarchar(400) NOT NULL DEFAULT '',
+    MetaKeywords nvarchar(1000) NOT NULL DEFAULT '',
+    MetaDescriptions nvarchar(2000) NOT NULL DEFAULT '',
+    MetaSchema nvarchar(4000) NOT NULL DEFAULT '',
+    UpdatedBy nvarchar(100) NOT NULL DEFAULT '',
+    UpdatedOn datetime
+);
+
+-- DisplayForUserOrPublic says who may see a paper or report; AnalysisAndOpinionPaperUserType
+-- and ConclusionPaperUserType name the user types that a paper is for.
+CREATE TABLE AnalysisAndOpinionPaper (
+    AnalysisAndOpinionPaperID integer PRIMARY KEY AUTOINCREMENT,
+    AnalysisAndOpinionPaperCategoryID int NOT NULL DEFAULT 0,
+    AnalysisAndOpinionPaperContentID int NOT NULL DEFAULT 0,
+    AnalysisAndOpinionPaperTitle nvarchar(400) NOT NULL DEFAULT '',
+    AnalysisAndOpinionPaperTitleURL nvarchar(400) NOT NULL DEFAULT '',
+    SmallImg nvarchar(400) NOT NULL DEFAULT '',
+    LargeImg nvarchar(400) NOT NULL DEFAULT '',
+    SmallDescription nvarchar(4000) NOT NULL DEFAULT '',
+    Descriptions ntext NOT NULL DEFAULT '',
+    ActiveStatus int NOT NULL DEFAULT 0,
+    DisplayOnHome int NOT NULL DEFAULT 0,
+    DisplayForUserOrPublic int NOT NULL DEFAULT 0,
+    PostedDate datetime,
+    MetaTitle nvarchar(400) NOT NULL DEFAULT '',
+    MetaKeywords nvarchar(1000) NOT NULL DEFAULT '',
+    MetaDescriptions nvarchar(2000) NOT NULL DEFAULT '',
+    MetaSchema nvarchar(4000) NOT NULL DEFAULT '',
+    UpdatedBy nvarchar(100) NOT NULL DEFAULT '',
+    UpdatedOn datetime
+);
+
+CREATE TABLE AnalysisAndOpinionPaperUserType (
+    AnalysisAndOpinionPaperUserTypeID integer PRIMARY KEY AUTOINCREMENT,
+    AnalysisAndOpinionPaperID int NOT NULL,
+    UserTypeID int NOT NULL,
+    ActiveStatus int NOT NULL DEFAULT 1,
+    UpdatedBy nvarchar(100) NOT NULL DEFAULT '',
+    UpdatedOn datetime
+);
+
+CREATE TABLE ConclusionPaper (
+    ConclusionPaperID integer PRIMARY KEY AUTOINCREMENT,
+    ConclusionPaperCategoryID int NOT NULL DEFAULT 0,
+    ConclusionPaperContentID int NOT NULL DEFAULT 0,
+    ConclusionPaperTitle nvarchar(400) NOT NULL DEFAULT '',
+    ConclusionPaperTitleURL nvarchar(400) NOT NULL DEFAULT '',
+    SmallImg nvarchar(400) NOT NULL DEFAULT '',
+    LargeImg nvarchar(400) NOT NULL DEFAULT '',
+    SmallDescription nvarchar(4000) NOT NULL DEFAULT '',
+    Descriptions ntext NOT NULL DEFAULT '',
+    ActiveStatus int NOT NULL DEFAULT 0,
+    DisplayForUserOrPublic int NOT NULL DEFAULT 0,
+    PostedDate datetime,
+    MetaTitle nvarchar(400) NOT NULL DEFAULT '',
+    MetaKeywords nvarchar(1000) NOT NULL DEFAULT '',
+    MetaDescriptions nvarchar(2000) NOT NULL DEFAULT '',
+    MetaSchema nvarchar(4000) NOT NULL DEFAULT '',
+    UpdatedBy nvarchar(100) NOT NULL DEFAULT '',
+    UpdatedOn datetime
+);
+
+CREATE TABLE ConclusionPaperUserType (
+    ConclusionPaperUserTypeID integer PRIMARY KEY AUTOINCREMENT,
+    ConclusionPaperID int NOT NULL,
+    UserTypeID int NOT NULL,
+    ActiveStatus int NOT NULL DEFAULT 1,
+    UpdatedBy nvarchar(100) NOT NULL DEFAULT '',
+    UpdatedOn datetime
+);
+
+CREATE TABLE BestSellingReport (
+    BestSellingReportID integer PRIMARY KEY AUTOINCREMENT,
+    BestSellingReportCategoryID int NOT NULL DEFAULT 0,
+    BestSellingReportTitle nvarchar(400) NOT NULL DEFAULT '',
+    BestSellingReportTitleURL nvarchar(400) NOT NULL DEFAULT '',
+    SmallImg nvarchar(400) NOT NULL DEFAULT '',
+    LargeImg nvarchar(400) NOT NULL DEFAULT '',
+    SmallDescription nvarchar(4000) NOT NULL DEFAULT '',
+    Descriptions ntext NOT NULL DEFAULT '',
+    BestSellingReportTableOfContents ntext NOT NULL DEFAULT '',
+    BestSellingReportBrochure nvarchar(400) NOT NULL DEFAULT '',
+    BestSellingReportCompanyDemographics ntext NOT NULL DEFAULT '',
+    BestSellingReportPrice int NOT NULL DEFAULT 0,
+    BestSellingReportPriceForMember int NOT NULL DEFAULT 0,
+    ActiveStatus int NOT NULL DEFAULT 0,
+    DisplayOnHome int NOT NULL DEFAULT 0,
+    DisplayForUserOrPublic int NOT NULL DEFAULT 0,
+    PostedDate datetime,
+    MetaTitle nvarchar(400) NOT NULL DEFAULT '',
+    MetaKeywords nvarchar(1000) NOT NULL DEFAULT '',
+    MetaDescriptions nvarchar(2000) NOT NULL DEFAULT '',
+    MetaSchema nvarchar(4000) NOT NULL DEFAULT '',
+    UpdatedBy nvarchar(100) NOT NULL DEFAULT '',
+    UpdatedOn datetime
+);
