@@ -442,3 +442,164 @@ CREATE TABLE BestSellingReport (
     UpdatedBy nvarchar(100) NOT NULL DEFAULT '',
     UpdatedOn datetime
 );
+
+CREATE TABLE ConferenceCategory (
+    ConferenceCategoryID integer PRIMARY KEY AUTOINCREMENT,
+    ConferenceCategoryName nvarchar(200) NOT NULL DEFAULT '',
+    ConferenceCategoryNameURL nvarchar(200) NOT NULL DEFAULT '',
+    DisplayOrder int NOT NULL DEFAULT 0,
+    ActiveStatus int NOT NULL DEFAULT 0,
+    MetaTitle nvarchar(400) NOT NULL DEFAULT '',
+    MetaKeywords nvarchar(1000) NOT NULL DEFAULT '',
+    MetaDescriptions nvarchar(2000) NOT NULL DEFAULT '',
+    MetaSchema nvarchar(4000) NOT NULL DEFAULT '',
+    UpdatedBy nvarchar(100) NOT NULL DEFAULT '',
+    UpdatedOn datetime
+);
+
+CREATE TABLE WorkshopCategory (
+    WorkshopCategoryID integer PRIMARY KEY AUTOINCREMENT,
+    WorkshopCategoryName nvarchar(200) NOT NULL DEFAULT '',
+    WorkshopCategoryNameURL nvarchar(200) NOT NULL DEFAULT '',
+    DisplayOrder int NOT NULL DEFAULT 0,
+    ActiveStatus int NOT NULL DEFAULT 0,
+    MetaTitle nvarchar(400) NOT NULL DEFAULT '',
+    MetaKeywords nvarchar(1000) NOT NULL DEFAULT '',
+    MetaDescriptions nvarchar(2000) NOT NULL DEFAULT '',
+    MetaSchema nvarchar(4000) NOT NULL DEFAULT '',
+    UpdatedBy nvarchar(100) NOT NULL DEFAULT '',
+    UpdatedOn datetime
+);
+
+CREATE TABLE Conference (
+    ConferenceID integer PRIMARY KEY AUTOINCREMENT,
+    ConferenceCategoryID int NOT NULL DEFAULT 0,
+    ConferenceTitle nvarchar(400) NOT NULL DEFAULT '',
+    ConferenceTitleURL nvarchar(400) NOT NULL DEFAULT '',
+    SmallImg nvarchar(400) NOT NULL DEFAULT '',
+    LargeImg nvarchar(400) NOT NULL DEFAULT '',
+    SmallDescription nvarchar(4000) NOT NULL DEFAULT '',
+    Descriptions ntext NOT NULL DEFAULT '',
+    ConferenceTableOfContents ntext NOT NULL DEFAULT '',
+    ConferenceBrochure nvarchar(400) NOT NULL DEFAULT '',
+    ConferencePrice int NOT NULL DEFAULT 0,
+    ConferencePriceForMember int NOT NULL DEFAULT 0,
+    ThirdPartyLink nvarchar(400) NOT NULL DEFAULT '',
+    ActiveStatus int NOT NULL DEFAULT 0,
+    DisplayForUserOrPublic int NOT NULL DEFAULT 0,
+    PostedDate datetime,
+    MetaTitle nvarchar(400) NOT NULL DEFAULT '',
+    MetaKeywords nvarchar(1000) NOT NULL DEFAULT '',
+    MetaDescriptions nvarchar(2000) NOT NULL DEFAULT '',
+    MetaSchema nvarchar(4000) NOT NULL DEFAULT '',
+    UpdatedBy nvarchar(100) NOT NULL DEFAULT '',
+    UpdatedOn datetime
+);
+
+CREATE TABLE Workshop (
+    WorkshopID integer PRIMARY KEY AUTOINCREMENT,
+    WorkshopCategoryID int NOT NULL DEFAULT 0,
+    WorkshopTitle nvarchar(400) NOT NULL DEFAULT '',
+    WorkshopTitleURL nvarchar(400) NOT NULL DEFAULT '',
+    SmallImg nvarchar(400) NOT NULL DEFAULT '',
+    LargeImg nvarchar(400) NOT NULL DEFAULT '',
+    SmallDescription nvarchar(4000) NOT NULL DEFAULT '',
+    Descriptions ntext NOT NULL DEFAULT '',
+    WorkshopTableOfContents ntext NOT NULL DEFAULT '',
+    WorkshopBrochure nvarchar(400) NOT NULL DEFAULT '',
+    WorkshopPrice int NOT NULL DEFAULT 0,
+    WorkshopPriceForMember int NOT NULL DEFAULT 0,
+    ThirdPartyLink nvarchar(400) NOT NULL DEFAULT '',
+    ActiveStatus int NOT NULL DEFAULT 0,
+    DisplayForUserOrPublic int NOT NULL DEFAULT 0,
+    PostedDate datetime,
+    MetaTitle nvarchar(400) NOT NULL DEFAULT '',
+    MetaKeywords nvarchar(1000) NOT NULL DEFAULT '',
+    MetaDescriptions nvarchar(2000) NOT NULL DEFAULT '',
+    MetaSchema nvarchar(4000) NOT NULL DEFAULT '',
+    UpdatedBy nvarchar(100) NOT NULL DEFAULT '',
+    UpdatedOn datetime
+);
+
+CREATE TABLE Podcast (
+    PodcastID integer PRIMARY KEY AUTOINCREMENT,
+    PodcastContentID int NOT NULL DEFAULT 0,
+    PodcastName nvarchar(400) NOT NULL DEFAULT '',
+    PodcastNameURL nvarchar(400) NOT NULL DEFAULT '',
+    PodcastImages nvarchar(400) NOT NULL DEFAULT '',
+    PodcastAudioLink nvarchar(400) NOT NULL DEFAULT '',
+    PodcastPunchLine nvarchar(400) NOT NULL DEFAULT '',
+    PodcastDescription ntext NOT NULL DEFAULT '',
+    DisplayOrder int NOT NULL DEFAULT 0,
+    ActiveStatus int NOT NULL DEFAULT 0,
+    DisplayOnHome int NOT NULL DEFAULT 0,
+    DisplayForUserOrPublic int NOT NULL DEFAULT 0,
+    PostedDate datetime DEFAULT CURRENT_TIMESTAMP,
+    MetaTitle nvarchar(400) NOT NULL DEFAULT '',
+    MetaKeywords nvarchar(1000) NOT NULL DEFAULT '',
+    MetaDescriptions nvarchar(2000) NOT NULL DEFAULT '',
+    MetaSchema nvarchar(4000) NOT NULL DEFAULT '',
+    UpdatedBy nvarchar(100) NOT NULL DEFAULT '',
+    UpdatedOn datetime
+);
+
+CREATE TABLE PodcastUserType (
+    PodcastUserTypeID integer PRIMARY KEY AUTOINCREMENT,
+    PodcastID int NOT NULL,
+    UserTypeID int NOT NULL,
+    ActiveStatus int NOT NULL DEFAULT 1,
+    UpdatedBy nvarchar(100) NOT NULL DEFAULT '',
+    UpdatedOn datetime
+);
+
+CREATE TABLE Video (
+    VideoID integer PRIMARY KEY AUTOINCREMENT,
+    VideoContentID int NOT NULL DEFAULT 0,
+    VideoName nvarchar(400) NOT NULL DEFAULT '',
+    VideoNameURL nvarchar(400) NOT NULL DEFAULT '',
+    VideoLink nvarchar(400) NOT NULL DEFAULT '',
+    DisplayOrder int NOT NULL DEFAULT 0,
+    ActiveStatus int NOT NULL DEFAULT 0,
+    DisplayForUserOrPublic int NOT NULL DEFAULT 0,
+    PostedDate datetime DEFAULT CURRENT_TIMESTAMP,
+    MetaTitle nvarchar(400) NOT NULL DEFAULT '',
+    MetaKeywords nvarchar(1000) NOT NULL DEFAULT '',
+    MetaDescriptions nvarchar(2000) NOT NULL DEFAULT '',
+    MetaSchema nvarchar(4000) NOT NULL DEFAULT '',
+    UpdatedBy nvarchar(100) NOT NULL DEFAULT '',
+    UpdatedOn datetime
+);
+
+CREATE TABLE VideoUserType (
+    VideoUserTypeID integer PRIMARY KEY AUTOINCREMENT,
+    VideoID int NOT NULL,
+    UserTypeID int NOT NULL,
+    ActiveStatus int NOT NULL DEFAULT 1,
+    UpdatedBy nvarchar(100) NOT NULL DEFAULT '',
+    UpdatedOn datetime
+);
+
+CREATE TABLE ForumSessions (
+    ForumSessionsID integer PRIMARY KEY AUTOINCREMENT,
+    ForumSessionsTitle nvarchar(400) NOT NULL DEFAULT '',
+    ForumSessionsTitleUrl nvarchar(400) NOT NULL DEFAULT '',
+    ForumSessionsType nvarchar(100) NOT NULL DEFAULT '',
+    ForumSessionsSpeaker nvarchar(400) NOT NULL DEFAULT '',
+    ForumSessionsLocation nvarchar(400) NOT NULL DEFAULT '',
+    ForumSessionsSmallDescription nvarchar(4000) NOT NULL DEFAULT '',
+    ForumSessionsDescription ntext NOT NULL DEFAULT '',
+    ForumSessionsDate datetime,
+    ForumSessionsTime nvarchar(50) NOT NULL DEFAULT '',
+    SmallImg nvarchar(400) NOT NULL DEFAULT '',
+    LargeImage nvarchar(400) NOT NULL DEFAULT '',
+    DisplayOrder int NOT NULL DEFAULT 0,
+    ActiveStatus int NOT NULL DEFAULT 0,
+    DisplayOnHome int NOT NULL DEFAULT 0,
+    DisplayForUserOrPublic int NOT NULL DEFAULT 0,
+    MetaTitle nvarchar(400) NOT NULL DEFAULT '',
+    MetaKeywords nvarchar(1000) NOT NULL DEFAULT '',
+    MetaDescriptions nvarchar(2000) NOT NULL DEFAULT '',
+    MetaSchema nvarchar(4000) NOT NULL DEFAULT '',
+    UpdatedBy nvarchar(100) NOT NULL DEFAULT '',
+    UpdatedOn datetime
+);
