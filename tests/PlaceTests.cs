@@ -46,6 +46,11 @@ namespace Component.Tests
                 Assert.Equal("editor", reader["UpdatedBy"]);
             }
             Assert.Equal(1, new StateData { StateID = stateId, CountryID = countryId, StateName = "Karnataka State", ActiveStatus = 1 }.UpdateState());
+            using (var reader = new StateData { StateID = stateId }.SelectStateByStateID())
+            {
+                Assert.True(reader.Read());
+                Assert.Equal("Karnataka State", reader["StateName"]);
+            }
             int mysuru = ValueOf(cities, "Mysuru");
             Assert.Equal(1, new CityData { CityID = mysuru, CityName = "Mysore", StateID = stateId, CountryID = countryId, ActiveStatus = 1 }.UpdateCity());
             using (var reader = new CityData { CityID = mysuru }.SelectCityByCityID())
