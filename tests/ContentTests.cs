@@ -10,11 +10,6 @@ namespace Component.Tests
     [Collection("stand-in")]
     public class ContentTests
     {
-        static List<string> Names(DataSet data, string column)
-        {
-            return data.Tables[0].Rows.Cast<DataRow>().Select(r => (string)r[column]).ToList();
-        }
-
         [Fact]
         public void BannersAreListedByTypeAndShownWhileActive()
         {
@@ -36,8 +31,8 @@ namespace Component.Tests
             }
 
             Assert.Equal(1, new BannerData { BannerID = first, BannerType = type, BannerTitle = "First off", DisplayOrder = 1, ActiveStatus = 0 }.UpdateBannerByBannerID());
-            Assert.DoesNotContain("First off", Names(new BannerData().SelectAllActiveBannerForFrontEnd(), "BannerTitle"));
-            Assert.Contains("Second", Names(new BannerData().SelectAllActiveBannerForFrontEnd(), "BannerTitle"));
+            Assert.DoesNotContain("First off", Column(new BannerData().SelectAllActiveBannerForFrontEnd(), "BannerTitle"));
+            Assert.Contains("Second", Column(new BannerData().SelectAllActiveBannerForFrontEnd(), "BannerTitle"));
             using (var reader = new BannerData { BannerID = first }.SelectRightAddsBannerActiveBannerByBannerID())
                 Assert.False(reader.Read());
             using (var reader = new BannerData { BannerID = second }.SelectRightAddsBannerActiveBannerByBannerID())
@@ -86,18 +81,18 @@ namespace Component.Tests
                 Assert.Equal(1, new ClientLogo { ClientLogoName = name + " " + (100 + i), DisplayOrder = -1000 + i, ActiveStatus = 1, DisplayOnHome = 1 }.SaveNewClientLogo());
             new ClientLogo { ClientLogoName = name + " hidden", DisplayOrder = -2000, ActiveStatus = 1, DisplayOnHome = 0 }.SaveNewClientLogo();
 
-            List<string> home = Names(new ClientLogo().SelectTop25ActiveClientLogoByDisplayOnHome(), "ClientLogoName");
+            List<string> home = Column(new ClientLogo().SelectTop25ActiveClientLogoByDisplayOnHome(), "ClientLogoName");
             Assert.Equal(25, home.Count);
             Assert.Equal(name + " 100", home[0]);
             Assert.DoesNotContain(name + " 125", home);
             Assert.DoesNotContain(name + " hidden", home);
-            Assert.Equal(name + " hidden", Names(new ClientLogo().SelectAllActiveClientLogo(), "ClientLogoName")[0]);
+            Assert.Equal(name + " hidden", Column(new ClientLogo().SelectAllActiveClientLogo(), "ClientLogoName")[0]);
 
             var list = new DropDownList();
             new ClientLogo().SelectAllClientLogoForDD(list, "ClientLogoName", "ClientLogoID");
             int hidden = ValueOf(list, name + " hidden");
             Assert.Equal(1, new ClientLogo { ClientLogoID = hidden, ClientLogoName = name + " shown", DisplayOrder = -2000, ActiveStatus = 0, DisplayOnHome = 1 }.UpdateClientLogoByID());
-            Assert.DoesNotContain(name + " shown", Names(new ClientLogo().SelectAllActiveClientLogo(), "ClientLogoName"));
+            Assert.DoesNotContain(name + " shown", Column(new ClientLogo().SelectAllActiveClientLogo(), "ClientLogoName"));
             Assert.Equal(1, new ClientLogo { ClientLogoID = hidden, DisplayOrder = 5000 }.UpdateClientLogoDisplayOrder());
             Assert.Equal(5000, new ClientLogo().SelectMaxDisplayOrder());
             var grid = new GridView();
@@ -124,7 +119,7 @@ namespace Component.Tests
             int ravi = ValueOf(list, name + " Ravi"), anu = ValueOf(list, name + " Anu");
 
             Assert.Equal(1, new TeamData { TeamName = ravi.ToString(), UpdatedBy = "0" }.UpdateStatusInBulkByAdmin());
-            List<string> site = Names(new TeamData().SelectAllActiveTeamDataForFrontEndListing(), "TeamName");
+            List<string> site = Column(new TeamData().SelectAllActiveTeamDataForFrontEndListing(), "TeamName");
             Assert.Contains(name + " Anu", site);
             Assert.DoesNotContain(name + " Ravi", site);
 
@@ -149,15 +144,15 @@ namespace Component.Tests
                 new TestimonialData { TestimonialName = name + " " + i, DisplayOrder = -100 + i, ActiveStatus = 1, DisplayOnHome = 1, DisplayOnConferences = i % 2 }.SaveNewTestimonial();
             new TestimonialData { TestimonialName = name + " off", DisplayOrder = -200, ActiveStatus = 0, DisplayOnHome = 1, DisplayOnConferences = 1 }.SaveNewTestimonial();
 
-            Assert.Equal(new[] { 0, 1, 2, 3, 4 }.Select(i => name + " " + i), Names(new TestimonialData().SelectTop5ActiveTestimonialByDisplayOnHome(), "TestimonialName"));
-            Assert.Equal(new[] { 1, 3, 5 }.Select(i => name + " " + i), Names(new TestimonialData().SelectTop6ActiveTestimonialByDisplayOnConferences(), "TestimonialName").Take(3));
-            Assert.DoesNotContain(name + " off", Names(new TestimonialData().SelectAllActiveTestimonial(), "TestimonialName"));
+            Assert.Equal(new[] { 0, 1, 2, 3, 4 }.Select(i => name + " " + i), Column(new TestimonialData().SelectTop5ActiveTestimonialByDisplayOnHome(), "TestimonialName"));
+            Assert.Equal(new[] { 1, 3, 5 }.Select(i => name + " " + i), Column(new TestimonialData().SelectTop6ActiveTestimonialByDisplayOnConferences(), "TestimonialName").Take(3));
+            Assert.DoesNotContain(name + " off", Column(new TestimonialData().SelectAllActiveTestimonial(), "TestimonialName"));
 
             var list = new DropDownList();
             new TestimonialData().SelectAllTestimonialForDD(list, "TestimonialName", "TestimonialID");
             int off = ValueOf(list, name + " off"), zero = ValueOf(list, name + " 0");
             Assert.Equal(2, new TestimonialData { TestimonialName = off + "," + zero, UpdatedBy = "1" }.UpdateStatusInBulkByAdmin());
-            Assert.Equal(name + " off", Names(new TestimonialData().SelectTop5ActiveTestimonialByDisplayOnHome(), "TestimonialName")[0]);
+            Assert.Equal(name + " off", Column(new TestimonialData().SelectTop5ActiveTestimonialByDisplayOnHome(), "TestimonialName")[0]);
 
             int next = new TestimonialData().SelectMaxDisplayOrder() + 1;
             Assert.Equal(1, new TestimonialData { TestimonialID = off, DisplayOrder = next }.UpdateTestimonialDisplayOrder());
@@ -206,7 +201,7 @@ namespace Component.Tests
             Assert.Equal(category + " 2026", shown["GalleryCategoryName"]);
 
             Assert.Equal(1, new GalleryData { GalleryName = galleryId.ToString(), UpdatedBy = "0" }.UpdateStatusInBulkByAdmin());
-            Assert.DoesNotContain(gallery, Names(new GalleryData().SelectAllActiveGalleryDataForFrontEndListing(), "GalleryName"));
+            Assert.DoesNotContain(gallery, Column(new GalleryData().SelectAllActiveGalleryDataForFrontEndListing(), "GalleryName"));
             Assert.Equal(1, new GalleryData { GalleryID = galleryId, GalleryCategoryID = categoryId, GalleryName = gallery, GalleryImage = "b.jpg", DisplayOrder = order, ActiveStatus = 1, DisplayForUserOrPublic = 1 }.UpdateGalleryByID());
             Assert.Equal(1, new GalleryData { GalleryID = galleryId, DisplayOrder = order + 1 }.UpdateGalleryDisplayOrder());
             var grid = new GridView();

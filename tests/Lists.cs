@@ -1,12 +1,13 @@
 using System;
 using System.Collections.Generic;
+using System.Data;
 using System.Linq;
 using System.Web;
 using System.Web.UI.WebControls;
 
 namespace Component.Tests
 {
-    /// <summary>Reads what the library bound into the site's controls.</summary>
+    /// <summary>Reads what the library bound into the site's controls or handed back.</summary>
     static class Lists
     {
         public static string Unique(string prefix)
@@ -26,6 +27,21 @@ namespace Component.Tests
                 return new List<string>();
             int index = Enumerable.Range(0, grid.HeaderRow.Cells.Count).First(i => grid.HeaderRow.Cells[i].Text == column);
             return grid.Rows.Cast<GridViewRow>().Select(r => HttpUtility.HtmlDecode(r.Cells[index].Text)).ToList();
+        }
+
+        /// <summary>One column of the first table, as text.</summary>
+        public static List<string> Column(DataSet data, string column)
+        {
+            return data.Tables[0].Rows.Cast<DataRow>().Select(r => Convert.ToString(r[column])).ToList();
+        }
+
+        /// <summary>Saves an active user type and gives back its ID.</summary>
+        public static int SaveUserType(string name)
+        {
+            new UserType { UserTypeName = name, ActiveStatus = 1 }.SaveNewUserType();
+            var list = new DropDownList();
+            new UserType().SelectAllUserTypeForDD(list, "UserTypeName", "UserTypeID");
+            return ValueOf(list, name);
         }
 
         public static List<string> Texts(ListControl list)

@@ -1,5 +1,4 @@
 using System;
-using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using System.Web.UI.WebControls;
@@ -11,19 +10,6 @@ namespace Component.Tests
     [Collection("stand-in")]
     public class MediaAndEventTests
     {
-        static List<string> Values(DataSet data, string column)
-        {
-            return data.Tables[0].Rows.Cast<DataRow>().Select(r => Convert.ToString(r[column])).ToList();
-        }
-
-        static int SaveUserType(string name)
-        {
-            new UserType { UserTypeName = name, ActiveStatus = 1 }.SaveNewUserType();
-            var list = new DropDownList();
-            new UserType().SelectAllUserTypeForDD(list, "UserTypeName", "UserTypeID");
-            return ValueOf(list, name);
-        }
-
         [Fact]
         public void PodcastsReachTheirAudienceAndUserTypes()
         {
@@ -46,13 +32,13 @@ namespace Component.Tests
                 Assert.Equal(members, reader["UserTypeID"]);
                 Assert.False(reader.Read());
             }
-            Assert.Equal(new[] { name + " One" }, Values(new PodcastData { DisplayForUserOrPublic = 1, UpdatedBy = members.ToString() }.SelectAllActivePodcastFroFrontEndListing(), "PodcastName"));
+            Assert.Equal(new[] { name + " One" }, Column(new PodcastData { DisplayForUserOrPublic = 1, UpdatedBy = members.ToString() }.SelectAllActivePodcastFroFrontEndListing(), "PodcastName"));
             Assert.Empty(new PodcastData { DisplayForUserOrPublic = 1, UpdatedBy = others.ToString() }.SelectAllActivePodcastFroFrontEndListing().Tables[0].Rows);
-            Assert.Contains(name + " Feed", Values(new PodcastData { DisplayForUserOrPublic = 1 }.SelectAllActivePodcastFroFrontEndListing(), "PodcastName"));
+            Assert.Contains(name + " Feed", Column(new PodcastData { DisplayForUserOrPublic = 1 }.SelectAllActivePodcastFroFrontEndListing(), "PodcastName"));
             Assert.Empty(new PodcastData { DisplayForUserOrPublic = 2, UpdatedBy = members.ToString() }.SelectAllActivePodcastFroFrontEndListing().Tables[0].Rows);
 
             Assert.Equal(1, new PodcastData { PodcastName = feed.ToString(), UpdatedBy = "0" }.UpdateStatusInBulkByAdmin());
-            Assert.DoesNotContain(name + " Feed", Values(new PodcastData { DisplayForUserOrPublic = 1 }.SelectAllActivePodcastFroFrontEndListing(), "PodcastName"));
+            Assert.DoesNotContain(name + " Feed", Column(new PodcastData { DisplayForUserOrPublic = 1 }.SelectAllActivePodcastFroFrontEndListing(), "PodcastName"));
             Assert.Equal(1, new PodcastData { PodcastID = one, PodcastName = name + " One", PodcastPunchLine = "Listen", DisplayOrder = next, ActiveStatus = 1, DisplayForUserOrPublic = 1 }.UpdatePodcastByID());
             Assert.Equal(1, new PodcastData { PodcastID = feed, DisplayOrder = next - 1 }.UpdatePodcastDisplayOrder());
             var grid = new GridView();
@@ -85,14 +71,14 @@ namespace Component.Tests
                 Assert.True(reader.Read());
                 Assert.Equal(viewers, reader["UserTypeID"]);
             }
-            Assert.Equal(new[] { name + " Launch" }, Values(new VideoData { DisplayForUserOrPublic = 1, UpdatedBy = viewers.ToString() }.SelectAllActiveideos(), "VideoName"));
-            Assert.Equal(name + " Feed", Values(new VideoData().SelectTopActiveDataForDashboard(), "VideoName")[0]);
-            Assert.Equal(new[] { name + " Launch" }, Values(new VideoData { UpdatedBy = viewers.ToString() }.SelectTopActiveDataForDashboard(), "VideoName"));
+            Assert.Equal(new[] { name + " Launch" }, Column(new VideoData { DisplayForUserOrPublic = 1, UpdatedBy = viewers.ToString() }.SelectAllActiveideos(), "VideoName"));
+            Assert.Equal(name + " Feed", Column(new VideoData().SelectTopActiveDataForDashboard(), "VideoName")[0]);
+            Assert.Equal(new[] { name + " Launch" }, Column(new VideoData { UpdatedBy = viewers.ToString() }.SelectTopActiveDataForDashboard(), "VideoName"));
             Assert.Equal(1, new VideoUserType { VideoID = launch }.DeleteVideoUserTypeDataByVideoID());
             Assert.Empty(new VideoData { DisplayForUserOrPublic = 1, UpdatedBy = viewers.ToString() }.SelectAllActiveideos().Tables[0].Rows);
 
             Assert.Equal(1, new VideoData { VideoName = feed.ToString(), UpdatedBy = "0" }.UpdateStatusInBulkByAdmin());
-            Assert.DoesNotContain(name + " Feed", Values(new VideoData().SelectTopActiveDataForDashboard(), "VideoName"));
+            Assert.DoesNotContain(name + " Feed", Column(new VideoData().SelectTopActiveDataForDashboard(), "VideoName"));
             Assert.Equal(1, new VideoData { VideoID = launch, VideoName = name + " Launch", VideoLink = "launch-hd", DisplayOrder = next, ActiveStatus = 1, DisplayForUserOrPublic = 1 }.UpdateVideoByID());
             Assert.Equal(1, new VideoData { VideoID = feed, DisplayOrder = next + 1 }.UpdateVideoDisplayOrder());
             var grid = new GridView();
@@ -136,7 +122,7 @@ namespace Component.Tests
             Assert.Equal(name + " Delhi", listed.Rows.Cast<DataRow>().Single()["ConferenceTitle"]);
             Assert.Equal(name, listed.Rows[0]["ConferenceCategoryName"]);
             int id = (int)listed.Rows[0]["ConferenceID"];
-            Assert.Contains(name + " Members", Values(new ConferenceData { DisplayForUserOrPublic = 2 }.SelectAllActiveConferenceDataForFrontEndListing(), "ConferenceTitle"));
+            Assert.Contains(name + " Members", Column(new ConferenceData { DisplayForUserOrPublic = 2 }.SelectAllActiveConferenceDataForFrontEndListing(), "ConferenceTitle"));
 
             Assert.Equal(1, new ConferenceData { ConferenceID = id, ConferenceCategoryID = category, ConferenceTitle = name + " Delhi", ConferencePrice = 950, ThirdPartyLink = "tickets", ActiveStatus = 1, DisplayForUserOrPublic = 1 }.UpdateConferenceDataByConferenceID());
             using (var reader = new ConferenceData { ConferenceID = id }.SelectConferenceDataByConferenceID())
@@ -211,8 +197,8 @@ namespace Component.Tests
             for (int i = 0; i < dates.Length; i++)
                 Assert.Equal(1, new ForumSessions { ForumSessionsTitle = title + " " + i, ForumSessionsTitleUrl = title + "-" + i, ForumSessionsDate = dates[i], ActiveStatus = 1, DisplayOnHome = 1, DisplayForUserOrPublic = 7 }.SaveNewForumSessions());
 
-            Assert.Equal(new[] { title + " 2", title + " 3", title + " 4" }, Values(new ForumSessions { DisplayForUserOrPublic = 7 }.SelectTop3ActiveUpcomingForumSessionsByDisplayOnHome(), "ForumSessionsTitle"));
-            Assert.Equal(new[] { title + " 2", title + " 3", title + " 4", title + " 1" }, Values(new ForumSessions { DisplayForUserOrPublic = 7 }.SelectAllActiveUpcomingForumSessionsForListing(), "ForumSessionsTitle"));
+            Assert.Equal(new[] { title + " 2", title + " 3", title + " 4" }, Column(new ForumSessions { DisplayForUserOrPublic = 7 }.SelectTop3ActiveUpcomingForumSessionsByDisplayOnHome(), "ForumSessionsTitle"));
+            Assert.Equal(new[] { title + " 2", title + " 3", title + " 4", title + " 1" }, Column(new ForumSessions { DisplayForUserOrPublic = 7 }.SelectAllActiveUpcomingForumSessionsForListing(), "ForumSessionsTitle"));
             int past = new ForumSessions { DisplayForUserOrPublic = 7 }.SelectForumSessionsIDbyForumSessionsTitleUrl(title + "-0");
             Assert.NotEqual(0, past);
             Assert.Equal(0, new ForumSessions { DisplayForUserOrPublic = 1 }.SelectForumSessionsIDbyForumSessionsTitleUrl(title + "-0"));
@@ -221,13 +207,13 @@ namespace Component.Tests
                 Assert.True(reader.Read());
                 Assert.Equal(dates[0], reader["ForumSessionsDate"]);
             }
-            Assert.Equal(title + " 1", Values(new ForumSessions().SelectTopActiveDataForUserDashboard(), "ForumSessionsTitle").First(t => t.StartsWith(title)));
+            Assert.Equal(title + " 1", Column(new ForumSessions().SelectTopActiveDataForUserDashboard(), "ForumSessionsTitle").First(t => t.StartsWith(title)));
 
             int soonest = new ForumSessions { DisplayForUserOrPublic = 7 }.SelectForumSessionsIDbyForumSessionsTitleUrl(title + "-2");
             Assert.Equal(1, new ForumSessions { ForumSessionsTitle = soonest.ToString(), UpdatedBy = "0" }.UpdateStatusInBulkByAdmin());
-            Assert.Equal(title + " 3", Values(new ForumSessions { DisplayForUserOrPublic = 7 }.SelectTop3ActiveUpcomingForumSessionsByDisplayOnHome(), "ForumSessionsTitle")[0]);
+            Assert.Equal(title + " 3", Column(new ForumSessions { DisplayForUserOrPublic = 7 }.SelectTop3ActiveUpcomingForumSessionsByDisplayOnHome(), "ForumSessionsTitle")[0]);
             Assert.Equal(1, new ForumSessions { ForumSessionsID = past, ForumSessionsTitle = title + " moved", ForumSessionsTitleUrl = title + "-0", ForumSessionsDate = today.AddDays(1), ForumSessionsSpeaker = "Dr Rao", ActiveStatus = 1, DisplayOnHome = 1, DisplayForUserOrPublic = 7 }.UpdateForumSessionsByID());
-            Assert.Equal(title + " moved", Values(new ForumSessions { DisplayForUserOrPublic = 7 }.SelectTop3ActiveUpcomingForumSessionsByDisplayOnHome(), "ForumSessionsTitle")[0]);
+            Assert.Equal(title + " moved", Column(new ForumSessions { DisplayForUserOrPublic = 7 }.SelectTop3ActiveUpcomingForumSessionsByDisplayOnHome(), "ForumSessionsTitle")[0]);
             var grid = new GridView();
             new ForumSessions { ForumSessionsTitle = title }.SelectAllForumSessions(grid);
             Assert.Equal(5, grid.Rows.Count);

@@ -1,5 +1,4 @@
 using System;
-using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using System.Web.UI.WebControls;
@@ -11,19 +10,6 @@ namespace Component.Tests
     [Collection("stand-in")]
     public class PaperAndReportTests
     {
-        static List<string> Titles(DataSet data, string column)
-        {
-            return data.Tables[0].Rows.Cast<DataRow>().Select(r => (string)r[column]).ToList();
-        }
-
-        static int SaveUserType(string name)
-        {
-            new UserType { UserTypeName = name, ActiveStatus = 1 }.SaveNewUserType();
-            var list = new DropDownList();
-            new UserType().SelectAllUserTypeForDD(list, "UserTypeName", "UserTypeID");
-            return ValueOf(list, name);
-        }
-
         [Fact]
         public void AnalysisCategoriesAreFoundBySlugAndListedWhileActive()
         {
@@ -86,12 +72,12 @@ namespace Component.Tests
                 Assert.False(reader.Read());
             }
 
-            Assert.Equal(new[] { title + " Tea" }, Titles(new AnalysisAndOpinionPaperData { AnalysisAndOpinionPaperCategoryID = category, DisplayForUserOrPublic = 1 }.SelectAllActiveAnalysisAndOpinionPaperDataForFrontEndListing(), "AnalysisAndOpinionPaperTitle"));
-            Assert.Equal(new[] { title + " Tea" }, Titles(new AnalysisAndOpinionPaperData { DisplayForUserOrPublic = 1, UpdatedBy = members.ToString() }.SelectAllActiveAnalysisAndOpinionPaperDataForFrontEndListing(), "AnalysisAndOpinionPaperTitle"));
+            Assert.Equal(new[] { title + " Tea" }, Column(new AnalysisAndOpinionPaperData { AnalysisAndOpinionPaperCategoryID = category, DisplayForUserOrPublic = 1 }.SelectAllActiveAnalysisAndOpinionPaperDataForFrontEndListing(), "AnalysisAndOpinionPaperTitle"));
+            Assert.Equal(new[] { title + " Tea" }, Column(new AnalysisAndOpinionPaperData { DisplayForUserOrPublic = 1, UpdatedBy = members.ToString() }.SelectAllActiveAnalysisAndOpinionPaperDataForFrontEndListing(), "AnalysisAndOpinionPaperTitle"));
             Assert.Empty(new AnalysisAndOpinionPaperData { DisplayForUserOrPublic = 1, UpdatedBy = students.ToString() }.SelectAllActiveAnalysisAndOpinionPaperDataForFrontEndListing().Tables[0].Rows);
-            Assert.Equal(new[] { title + " Feed", title + " Tea" }, Titles(new AnalysisAndOpinionPaperData { DisplayForUserOrPublic = 1, AnalysisAndOpinionPaperTitle = title }.AutoSearchTextResultForData(), "AnalysisAndOpinionPaperTitle"));
-            Assert.Equal(title + " Feed", Titles(new AnalysisAndOpinionPaperData { DisplayForUserOrPublic = 1 }.SelectTop5ActiveAnalysisAndOpinionPaperDataForInsight(), "AnalysisAndOpinionPaperTitle")[0]);
-            Assert.Equal(new[] { title + " Tea" }, Titles(new AnalysisAndOpinionPaperData { UpdatedBy = members.ToString() }.SelectTop5ActiveAnalysisAndOpinionPaperDataForDashboard(), "AnalysisAndOpinionPaperTitle"));
+            Assert.Equal(new[] { title + " Feed", title + " Tea" }, Column(new AnalysisAndOpinionPaperData { DisplayForUserOrPublic = 1, AnalysisAndOpinionPaperTitle = title }.AutoSearchTextResultForData(), "AnalysisAndOpinionPaperTitle"));
+            Assert.Equal(title + " Feed", Column(new AnalysisAndOpinionPaperData { DisplayForUserOrPublic = 1 }.SelectTop5ActiveAnalysisAndOpinionPaperDataForInsight(), "AnalysisAndOpinionPaperTitle")[0]);
+            Assert.Equal(new[] { title + " Tea" }, Column(new AnalysisAndOpinionPaperData { UpdatedBy = members.ToString() }.SelectTop5ActiveAnalysisAndOpinionPaperDataForDashboard(), "AnalysisAndOpinionPaperTitle"));
             using (var reader = new AnalysisAndOpinionPaperData { AnalysisAndOpinionPaperID = coffee, DisplayForUserOrPublic = 2 }.SelectAnalysisAndOpinionPaperDataForFrontEndByAnalysisAndOpinionPaperID())
             {
                 Assert.True(reader.Read());
@@ -161,8 +147,8 @@ namespace Component.Tests
                 Assert.True(reader.Read());
                 Assert.Equal(members, reader["UserTypeID"]);
             }
-            Assert.Equal(new[] { title + " Rice" }, Titles(new ConclusionPaperData { ConclusionPaperCategoryID = category, DisplayForUserOrPublic = 1 }.SelectAllActiveConclusionPaperDataForFrontEndListing(), "ConclusionPaperTitle"));
-            Assert.Equal(new[] { title + " Rice" }, Titles(new ConclusionPaperData { DisplayForUserOrPublic = 1, UpdatedBy = members.ToString() }.SelectAllActiveConclusionPaperDataForFrontEndListing(), "ConclusionPaperTitle"));
+            Assert.Equal(new[] { title + " Rice" }, Column(new ConclusionPaperData { ConclusionPaperCategoryID = category, DisplayForUserOrPublic = 1 }.SelectAllActiveConclusionPaperDataForFrontEndListing(), "ConclusionPaperTitle"));
+            Assert.Equal(new[] { title + " Rice" }, Column(new ConclusionPaperData { DisplayForUserOrPublic = 1, UpdatedBy = members.ToString() }.SelectAllActiveConclusionPaperDataForFrontEndListing(), "ConclusionPaperTitle"));
             Assert.Equal(1, new ConclusionPaperUserType { ConclusionPaperID = rice }.DeleteConclusionPaperUserTypeDataByConclusionPaperID());
             Assert.Empty(new ConclusionPaperData { DisplayForUserOrPublic = 1, UpdatedBy = members.ToString() }.SelectAllActiveConclusionPaperDataForFrontEndListing().Tables[0].Rows);
 
@@ -224,7 +210,7 @@ namespace Component.Tests
                 Assert.Equal(550, reader["BestSellingReportPrice"]);
             }
             Assert.Equal(1, new BestSellingReportData { BestSellingReportTitle = id.ToString(), UpdatedBy = "0" }.UpdateStatusInBulkByAdmin());
-            Assert.DoesNotContain(name + " Juices", Titles(new BestSellingReportData { DisplayForUserOrPublic = 1 }.SelectAllActiveBestSellingReportData(), "BestSellingReportTitle"));
+            Assert.DoesNotContain(name + " Juices", Column(new BestSellingReportData { DisplayForUserOrPublic = 1 }.SelectAllActiveBestSellingReportData(), "BestSellingReportTitle"));
             var grid = new GridView();
             new BestSellingReportData { BestSellingReportTitle = name }.SelectAllBestSellingReportByBestSellingReportCategoryIDorNot(grid);
             Assert.Equal(new[] { name, name }, Column(grid, "BestSellingReportCategoryName"));
