@@ -130,22 +130,23 @@ sealed class TdsSession
 
     byte[] RpcReply(byte[] message)
     {
-        var reader = new BinaryReader(new MemoryStream(message), Encoding.Unicode);
-        reader.ReadBytes((int)reader.ReadUInt32() - 4);   // ALL_HEADERS
-        ushort nameLength = reader.ReadUInt16();
-        string procedure = nameLength == 0xFFFF ? "#" + reader.ReadUInt16() : Unicode(reader.ReadBytes(nameLength * 2));
-        procedure = procedure.Split('.').Last().Trim('[', ']');
-        reader.ReadUInt16();   // option flags
-        var parameters = new Dictionary<string, object>(StringComparer.OrdinalIgnoreCase);
-        while (reader.BaseStream.Position < reader.BaseStream.Length)
-        {
-            string name = Unicode(reader.ReadBytes(reader.ReadByte() * 2));
-            reader.ReadByte();   // status flags
-            parameters[name] = ReadValue(reader);
-        }
+        string procedure = "";
         var w = new TokenWriter();
         try
         {
+            var reader = new BinaryReader(new MemoryStream(message), Encoding.Unicode);
+            reader.ReadBytes((int)reader.ReadUInt32() - 4);   // ALL_HEADERS
+            ushort nameLength = reader.ReadUInt16();
+            procedure = nameLength == 0xFFFF ? "#" + reader.ReadUInt16() : Unicode(reader.ReadBytes(nameLength * 2));
+            procedure = procedure.Split('.').Last().Trim('[', ']');
+            reader.ReadUInt16();   // option flags
+            var parameters = new Dictionary<string, object>(StringComparer.OrdinalIgnoreCase);
+            while (reader.BaseStream.Position < reader.BaseStream.Length)
+            {
+                string name = Unicode(reader.ReadBytes(reader.ReadByte() * 2));
+                reader.ReadByte();   // status flags
+                parameters[name] = ReadValue(reader);
+            }
             foreach (StatementResult result in host.Execute(procedure, parameters))
             {
                 if (result.Set != null) WriteResultSet(w, result.Set);
@@ -155,10 +156,11 @@ sealed class TdsSession
             w.Int(0);
             w.Bytes(Done(0xFE, 0x00, 0xE0, 0));
         }
-        catch (ProcedureException ex)
+        catch (Exception ex) when (ex is not IOException)
         {
+            // Any failure of the call goes back as an error; the connection stays usable.
             w = new TokenWriter();
-            WriteError(w, ex.Number, ex.Message, procedure);
+            WriteError(w, ex is ProcedureException known ? known.Number : 50000, ex.Message, procedure);
             w.Bytes(Done(0xFE, 0x02, 0xE0, 0));
         }
         return w.ToArray();
