@@ -39,13 +39,26 @@ namespace Utility
             return con;
         }
 
-        static SqlCommand NewCommand(SqlConnection connection, string proc, SqlParameter[] p)
+        /// <summary>
+        /// Runs one command for the procedure and clears its parameters afterwards, success or
+        /// failure, so that the caller may send the same array again.
+        /// </summary>
+        static T Run<T>(SqlConnection connection, string proc, SqlParameter[] p, Func<SqlCommand, T> work)
         {
-            SqlCommand cmd = new SqlCommand(proc, connection);
-            cmd.CommandType = CommandType.StoredProcedure;
-            if (p != null)
-                cmd.Parameters.AddRange(p);
-            return cmd;
+            using (SqlCommand cmd = new SqlCommand(proc, connection))
+            {
+                cmd.CommandType = CommandType.StoredProcedure;
+                try
+                {
+                    if (p != null)
+                        cmd.Parameters.AddRange(p);
+                    return work(cmd);
+                }
+                finally
+                {
+                    cmd.Parameters.Clear();
+                }
+            }
         }
 
         /// <summary>
@@ -54,26 +67,19 @@ namespace Utility
         /// </summary>
         public int ExcuteProce(string proc, SqlParameter[] p)
         {
-            using (SqlCommand cmd = NewCommand(OpenConnection(), proc, p))
+            return Run(OpenConnection(), proc, p, cmd =>
             {
-                try
+                using (SqlDataReader reader = cmd.ExecuteReader())
                 {
-                    using (SqlDataReader reader = cmd.ExecuteReader())
+                    do
                     {
-                        do
-                        {
-                            if (reader.FieldCount > 0 && reader.Read())
-                                return reader.IsDBNull(0) ? 0 : Convert.ToInt32(reader.GetValue(0));
-                        } while (reader.NextResult());
-                        reader.Close();
-                        return reader.RecordsAffected;
-                    }
+                        if (reader.FieldCount > 0 && reader.Read())
+                            return reader.IsDBNull(0) ? 0 : Convert.ToInt32(reader.GetValue(0));
+                    } while (reader.NextResult());
+                    reader.Close();
+                    return reader.RecordsAffected;
                 }
-                finally
-                {
-                    cmd.Parameters.Clear();
-                }
-            }
+            });
         }
 
         /// <summary>
@@ -86,17 +92,7 @@ namespace Utility
             try
             {
                 readerConnection.Open();
-                using (SqlCommand cmd = NewCommand(readerConnection, proc, p))
-                {
-                    try
-                    {
-                        return cmd.ExecuteReader(CommandBehavior.CloseConnection);
-                    }
-                    finally
-                    {
-                        cmd.Parameters.Clear();
-                    }
-                }
+                return Run(readerConnection, proc, p, cmd => cmd.ExecuteReader(CommandBehavior.CloseConnection));
             }
             catch
             {
@@ -107,20 +103,13 @@ namespace Utility
 
         public DataSet GetDsetProc(string proc, SqlParameter[] p)
         {
-            DataSet ds = new DataSet();
-            using (SqlCommand cmd = NewCommand(OpenConnection(), proc, p))
-            using (SqlDataAdapter adapter = new SqlDataAdapter(cmd))
+            return Run(OpenConnection(), proc, p, cmd =>
             {
-                try
-                {
+                DataSet ds = new DataSet();
+                using (SqlDataAdapter adapter = new SqlDataAdapter(cmd))
                     adapter.Fill(ds);
-                }
-                finally
-                {
-                    cmd.Parameters.Clear();
-                }
-            }
-            return ds;
+                return ds;
+            });
         }
 
         /// <summary>
@@ -136,18 +125,11 @@ namespace Utility
         /// </summary>
         public string GetScalarProc(string proc, SqlParameter[] p)
         {
-            using (SqlCommand cmd = NewCommand(OpenConnection(), proc, p))
+            return Run(OpenConnection(), proc, p, cmd =>
             {
-                try
-                {
-                    object value = cmd.ExecuteScalar();
-                    return value == null || value == DBNull.Value ? null : value.ToString();
-                }
-                finally
-                {
-                    cmd.Parameters.Clear();
-                }
-            }
+                object value = cmd.ExecuteScalar();
+                return value == null || value == DBNull.Value ? null : value.ToString();
+            });
         }
 
         DataTable GetTable(string proc, SqlParameter[] p)
