@@ -175,7 +175,7 @@ namespace Component
             {
                 ObjSql.Disconnect();
             }
-            return ObjSql.GetDatareaderProc("Mst_Sp_AnalysisAndOpinionPaperCategory", PArr);
+            return null;
         }
 
 
@@ -211,7 +211,7 @@ namespace Component
             {
                 ObjSql.Disconnect();
             }
-            return ObjSql.ExcuteProce("Mst_Sp_AnalysisAndOpinionPaperCategory", PArr);
+            return 0;
         }
 
         public int UpdateAnalysisAndOpinionPaperCategoryByID()
@@ -245,7 +245,7 @@ namespace Component
             {
                 ObjSql.Disconnect();
             }
-            return ObjSql.ExcuteProce("Mst_Sp_AnalysisAndOpinionPaperCategory", PArr);
+            return 0;
         }
 
         /// <summary>
@@ -270,7 +270,7 @@ namespace Component
             {
                 ObjSql.Disconnect();
             }
-            return ObjSql.ExcuteProce("Mst_Sp_AnalysisAndOpinionPaperCategory", PArr);
+            return 0;
         }
 
 
@@ -295,7 +295,7 @@ namespace Component
             {
                 ObjSql.Disconnect();
             }
-            return ObjSql.ExcuteProce("Mst_Sp_AnalysisAndOpinionPaperCategory", PArr);
+            return 0;
         }
 
         /// <summary>
@@ -318,7 +318,7 @@ namespace Component
             {
                 ObjSql.Disconnect();
             }
-            return ObjSql.ExcuteProce("Mst_Sp_AnalysisAndOpinionPaperCategory", PArr);
+            return 0;
         }
 
         /// <summary>
@@ -343,7 +343,7 @@ namespace Component
             {
                 ObjSql.Disconnect();
             }
-            return ObjSql.ExcuteProce("Mst_Sp_AnalysisAndOpinionPaperCategory", PArr);
+            return 0;
         }
 
         /// <summary>

@@ -181,19 +181,20 @@ namespace Component
         #region Methods
 
         /// <summary>
-        /// Binds the admin grid through GdBind_SNO. Only the title and UpdatedBy are sent with the
-        /// action, so any title filtering is decided by the procedure.
+        /// Binds the admin grid through GdBind_SNO. The title, UpdatedBy and the category ID are sent
+        /// with the action, so any filtering is decided by the procedure.
         /// </summary>
         public void SelectAllAnalysisAndOpinionPaperByAnalysisAndOpinionPaperCategoryIDorNot(GridView AnalysisAndOpinionPaperCategoryGrid)
         {
             // The array length must equal the number of slots filled below. A slot left empty
             // would reach the helper as a null entry.
-            SqlParameter[] param = new SqlParameter[3];
+            SqlParameter[] param = new SqlParameter[4];
             try
             {
                 param[0] = new SqlParameter("@Action", "SelectAllAnalysisAndOpinionPaperByAnalysisAndOpinionPaperCategoryIDorNot");
                 param[1] = new SqlParameter("@AnalysisAndOpinionPaperTitle", AnalysisAndOpinionPaperTitle);
                 param[2] = new SqlParameter("@UpdatedBy", UpdatedBy);
+                param[3] = new SqlParameter("@AnalysisAndOpinionPaperCategoryID", AnalysisAndOpinionPaperCategoryID);
                 ObjSql.GdBind_SNO(AnalysisAndOpinionPaperCategoryGrid, "Mst_Sp_AnalysisAndOpinionPaperData", param);
             }
             catch (Exception ex)
@@ -227,7 +228,7 @@ namespace Component
             {
                 ObjSql.Disconnect();
             }
-            return ObjSql.GetDatareaderProc("Mst_Sp_AnalysisAndOpinionPaperData", param);
+            return null;
         }
 
         public int SaveNewAnalysisAndOpinionPaperData()
@@ -269,7 +270,7 @@ namespace Component
             {
                 ObjSql.Disconnect();
             }
-            return ObjSql.ExcuteProce("Mst_Sp_AnalysisAndOpinionPaperData", param);
+            return 0;
         }
 
         /// <summary>
@@ -316,7 +317,7 @@ namespace Component
             {
                 ObjSql.Disconnect();
             }
-            return ObjSql.ExcuteProce("Mst_Sp_AnalysisAndOpinionPaperData", param);
+            return 0;
         }
 
         /// <summary>
@@ -341,7 +342,7 @@ namespace Component
             {
                 ObjSql.Disconnect();
             }
-            return ObjSql.ExcuteProce("Mst_Sp_AnalysisAndOpinionPaperData", param);
+            return 0;
         }
 
         /// <summary>
@@ -369,7 +370,7 @@ namespace Component
             {
                 ObjSql.Disconnect();
             }
-            return ObjSql.ExcuteProce("Mst_Sp_AnalysisAndOpinionPaperData", param);
+            return 0;
         }
 
         /// <summary>
@@ -410,7 +411,7 @@ namespace Component
             {
                 ObjSql.Disconnect();
             }
-            return ObjSql.ExcuteProce("Mst_Sp_AnalysisAndOpinionPaperData", param);
+            return 0;
         }
 
         /// <summary>
@@ -437,7 +438,7 @@ namespace Component
             {
                 ObjSql.Disconnect();
             }
-            return ObjSql.GetDsetProc("Mst_Sp_AnalysisAndOpinionPaperData", param);
+            return null;
         }
 
         /// <summary>
@@ -464,7 +465,7 @@ namespace Component
             {
                 ObjSql.Disconnect();
             }
-            return ObjSql.GetDsetProc("Mst_Sp_AnalysisAndOpinionPaperData", param);
+            return null;
         }
 
         /// <summary>
@@ -490,7 +491,7 @@ namespace Component
             {
                 ObjSql.Disconnect();
             }
-            return ObjSql.GetDsetProc("Mst_Sp_AnalysisAndOpinionPaperData", param);
+            return null;
         }
 
      
@@ -554,7 +555,7 @@ namespace Component
             {
                 ObjSql.Disconnect();
             }
-            return ObjSql.GetDatareaderProc("Mst_Sp_AnalysisAndOpinionPaperData", param);
+            return null;
         }
 
         /// <summary>
@@ -578,7 +579,7 @@ namespace Component
             {
                 ObjSql.Disconnect();
             }
-            return ObjSql.GetDsetProc("Mst_Sp_AnalysisAndOpinionPaperData", param);
+            return null;
         }
         #endregion
 

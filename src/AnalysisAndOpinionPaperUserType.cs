@@ -105,7 +105,7 @@ namespace Component
             {
                 ObjSql.Disconnect();
             }
-            return ObjSql.ExcuteProce("Mst_Sp_AnalysisAndOpinionPaperUserType", param);
+            return 0;
         }
 
         /// <summary>
@@ -130,7 +130,7 @@ namespace Component
             {
                 ObjSql.Disconnect();
             }
-            return ObjSql.GetDatareaderProc("Mst_Sp_AnalysisAndOpinionPaperUserType", param);
+            return null;
         }
 
         /// <summary>
@@ -155,7 +155,7 @@ namespace Component
             {
                 ObjSql.Disconnect();
             }
-            return ObjSql.ExcuteProce("Mst_Sp_AnalysisAndOpinionPaperUserType", param);
+            return 0;
         }
         #endregion
 

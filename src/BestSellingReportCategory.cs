@@ -179,7 +179,7 @@ namespace Component
             {
                 ObjSql.Disconnect();
             }
-            return ObjSql.GetDatareaderProc("Mst_Sp_BestSellingReportCategory", param);
+            return null;
         }
         /// <summary>
         /// Inserts a category, including the URL slug and meta fields, and returns the ExcuteProce
@@ -213,7 +213,7 @@ namespace Component
             {
                 ObjSql.Disconnect();
             }
-            return ObjSql.ExcuteProce("Mst_Sp_BestSellingReportCategory", param);
+            return 0;
         }
 
         public int UpdateBestSellingReportCategoryByID()
@@ -245,7 +245,7 @@ namespace Component
             {
                 ObjSql.Disconnect();
             }
-            return ObjSql.ExcuteProce("Mst_Sp_BestSellingReportCategory", param);
+            return 0;
         }
 
         /// <summary>
@@ -271,7 +271,7 @@ namespace Component
             {
                 ObjSql.Disconnect();
             }
-            return ObjSql.ExcuteProce("Mst_Sp_BestSellingReportCategory", param);
+            return 0;
         }
         /// <summary>
         /// Deletes by BestSellingReportCategoryID using the action name spelled "Delet".
@@ -294,7 +294,7 @@ namespace Component
             {
                 ObjSql.Disconnect();
             }
-            return ObjSql.ExcuteProce("Mst_Sp_BestSellingReportCategory", param);
+            return 0;
         }
 
 
@@ -320,7 +320,7 @@ namespace Component
             {
                 ObjSql.Disconnect();
             }
-            return ObjSql.ExcuteProce("Mst_Sp_BestSellingReportCategory", param);
+            return 0;
         }
 
         /// <summary>
@@ -344,7 +344,7 @@ namespace Component
             {
                 ObjSql.Disconnect();
             }
-            return ObjSql.ExcuteProce("Mst_Sp_BestSellingReportCategory", param);
+            return 0;
         }
     }
 }

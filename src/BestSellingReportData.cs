@@ -191,16 +191,17 @@ namespace Component
         public void SelectAllBestSellingReportByBestSellingReportCategoryIDorNot(GridView BestSellingReportCategoryGrid)
         {
             /* Make object of sql parameter */
-            SqlParameter[] sqlParmGetdetails = new SqlParameter[3];
+            SqlParameter[] sqlParmGetdetails = new SqlParameter[4];
             // The grid is bound inside the try, so a failure leaves the grid with whatever data it
             // held before and only publishes the error. The same title and UpdatedBy parameters as
-            // in UpdateStatusInBulkByAdmin are sent here to select the rows.
+            // in UpdateStatusInBulkByAdmin are sent here, with the category ID, to select the rows.
             try
             {
                 /* Put the values to be passed to the procedure in sqlParmGetdetails */
                 sqlParmGetdetails[0] = new SqlParameter("@Action", "SelectAllBestSellingReportByBestSellingReportCategoryIDorNot");
                 sqlParmGetdetails[1] = new SqlParameter("@BestSellingReportTitle", BestSellingReportTitle);
                 sqlParmGetdetails[2] = new SqlParameter("@UpdatedBy", UpdatedBy);
+                sqlParmGetdetails[3] = new SqlParameter("@BestSellingReportCategoryID", BestSellingReportCategoryID);
 
                 /* Bind all records from the proc "Mst_Sp_BestSellingReportData" to the grid object */
                 ObjSql.GdBind_SNO(BestSellingReportCategoryGrid, "Mst_Sp_BestSellingReportData", sqlParmGetdetails);
@@ -246,10 +247,7 @@ namespace Component
                 /* Closing the ObjSql connection */
                 ObjSql.Disconnect();
             }
-            // Reached only after the catch has published an error, and runs the same procedure
-            // call again. A caller that gets a reader here has had the procedure executed twice,
-            // and a second failure is not caught in this method.
-            return ObjSql.GetDatareaderProc("Mst_Sp_BestSellingReportData", sqlParmGetdetails);
+            return null;
         }
 
         /// <summary>
@@ -303,10 +301,7 @@ namespace Component
                 /* Closing the ObjSql connection */
                 ObjSql.Disconnect();
             }
-            // Reached only after the catch has published an error, and runs the save action again.
-            // Any part of the first attempt that was applied before the failure may be applied
-            // again, so the return value reflects only the second run.
-            return ObjSql.ExcuteProce("Mst_Sp_BestSellingReportData", sqlParmGetdetails);
+            return 0;
         }
 
         /// <summary>
@@ -317,8 +312,7 @@ namespace Component
             /* Make object of sql parameter */
             SqlParameter[] sqlParmGetdetails = new SqlParameter[24];
             // The array holds exactly 24 entries. A parameter added without growing the array
-            // throws IndexOutOfRangeException, which the catch publishes and then sends to the
-            // retry.
+            // throws IndexOutOfRangeException, which the catch publishes.
             try
             {
                 /* Put the values to be passed to the procedure in sqlParmGetdetails */
@@ -363,10 +357,7 @@ namespace Component
                 /* Closing the ObjSql connection */
                 ObjSql.Disconnect();
             }
-            // Reached only after a failed first attempt, and runs the update action a second time
-            // with the same parameter array. An exception from this call leaves the method,
-            // because it is outside the try block.
-            return ObjSql.ExcuteProce("Mst_Sp_BestSellingReportData", sqlParmGetdetails);
+            return 0;
         }
 
         /// <summary>
@@ -396,9 +387,7 @@ namespace Component
                 /* Closing the ObjSql connection */
                 ObjSql.Disconnect();
             }
-            // Reached only after the catch has run, and sends the delete action a second time for
-            // the same BestSellingReportID. The caller sees only the result of this second call.
-            return ObjSql.ExcuteProce("Mst_Sp_BestSellingReportData", sqlParmGetdetails);
+            return 0;
         }
 
         /// <summary>
@@ -431,9 +420,7 @@ namespace Component
                 /* Closing the ObjSql connection */
                 ObjSql.Disconnect();
             }
-            // Reached only after a failed first attempt, and sends the bulk status action again
-            // with the same title and UpdatedBy values.
-            return ObjSql.ExcuteProce("Mst_Sp_BestSellingReportData", sqlParmGetdetails);
+            return 0;
         }
 
         /// <summary>
@@ -464,9 +451,7 @@ namespace Component
                 /* Closing the ObjSql connection */
                 ObjSql.Disconnect();
             }
-            // Reached only after the catch has published an error, and asks for the data set a
-            // second time. An exception here is not caught in this method.
-            return ObjSql.GetDsetProc("Mst_Sp_BestSellingReportData", sqlParmGetdetails);
+            return null;
         }
     }
 }

@@ -193,10 +193,7 @@ namespace Component
                 // still unread.
                 ObjSql.Disconnect();
             }
-            // Reached only when the first call threw and the error was published. It runs the same
-            // procedure a second time with the same parameters, so a repeated failure reaches the
-            // caller as an exception.
-            return ObjSql.GetDatareaderProc("Mst_Sp_ConclusionPaperCategory", Param);
+            return null;
         }
         /// <summary>
         /// Inserts a category with the current property values. The int comes from ExcuteProce, and
@@ -217,9 +214,6 @@ namespace Component
                 Param[7] = new SqlParameter("@MetaDescriptions", MetaDescriptions);
                 Param[8] = new SqlParameter("@MetaSchema", MetaSchema);
                 Param[9] = new SqlParameter("@UpdatedBy", UpdatedBy);
-                // A SqlParameter can belong to only one parameter collection. The retry after the
-                // catch reuses this same array, so it depends on how ExcuteProce handles the
-                // parameters.
                 return ObjSql.ExcuteProce("Mst_Sp_ConclusionPaperCategory", Param);
             }
             catch (Exception _errorMsg)
@@ -232,9 +226,7 @@ namespace Component
                 ObjSql.Disconnect();
 
             }
-            // Runs the insert a second time only after the first attempt threw. Together with the
-            // earlier call, it can raise an error the caller does not expect.
-            return ObjSql.ExcuteProce("Mst_Sp_ConclusionPaperCategory", Param);
+            return 0;
 
         }
         public int UpdateConclusionPaperCategoryByID()
@@ -268,7 +260,7 @@ namespace Component
                 ObjSql.Disconnect();
 
             }
-            return ObjSql.ExcuteProce("Mst_Sp_ConclusionPaperCategory", Param);
+            return 0;
         }
         /// <summary>
         /// Changes only DisplayOrder for the row with this ID. Other rows are not reordered here,
@@ -294,7 +286,7 @@ namespace Component
                 ObjSql.Disconnect();
 
             }
-            return ObjSql.ExcuteProce("Mst_Sp_ConclusionPaperCategory", Param);
+            return 0;
         }
         /// <summary>
         /// Deletes by ConclusionPaperCategoryID. With the default of 0, the call targets ID 0.
@@ -318,7 +310,7 @@ namespace Component
             {
                 ObjSql.Disconnect();
             }
-            return ObjSql.ExcuteProce("Mst_Sp_ConclusionPaperCategory", Param);
+            return 0;
 
         }
         /// <summary>
@@ -343,7 +335,7 @@ namespace Component
             {
                 ObjSql.Disconnect();
             }
-            return ObjSql.ExcuteProce("Mst_Sp_ConclusionPaperCategory", Param);
+            return 0;
 
 
         }
@@ -371,7 +363,7 @@ namespace Component
                 ObjSql.Disconnect();
 
             }
-            return ObjSql.ExcuteProce("Mst_Sp_ConclusionPaperCategory", Param);
+            return 0;
 
         }
         /// <summary>

@@ -74,7 +74,7 @@ namespace Component
         {
             // The array length must equal the number of parameters filled in. An unfilled slot
             // would pass a null entry to the helper.
-            System.Data.SqlClient.SqlParameter[] Param = new System.Data.SqlClient.SqlParameter[3];
+            System.Data.SqlClient.SqlParameter[] Param = new System.Data.SqlClient.SqlParameter[4];
             try
             {
                 // The @Action text must match a branch name inside the procedure exactly. Renaming
@@ -82,6 +82,7 @@ namespace Component
                 Param[0] = new System.Data.SqlClient.SqlParameter("@Action", "SelectAllConclusionPaperByConclusionPaperCategoryIDorNot");
                 Param[1] = new System.Data.SqlClient.SqlParameter("@ConclusionPaperTitle", this.ConclusionPaperTitle);
                 Param[2] = new System.Data.SqlClient.SqlParameter("@UpdatedBy", this.UpdatedBy);
+                Param[3] = new System.Data.SqlClient.SqlParameter("@ConclusionPaperCategoryID", this.ConclusionPaperCategoryID);
                 ObjSql.GdBind_SNO(ConclusionPaperCategoryGrid, "Mst_Sp_ConclusionPaperData", Param);
             }
             catch (Exception ex)
@@ -113,7 +114,7 @@ namespace Component
             {
                 ObjSql.Disconnect();
             }
-            return ObjSql.GetDatareaderProc("Mst_Sp_ConclusionPaperData", Param);
+            return null;
         }
         /// <summary>
         /// Inserts a paper from the 15 property values below. ConclusionPaperID is not sent, so any
@@ -151,7 +152,7 @@ namespace Component
             {
                 ObjSql.Disconnect();
             }
-            return ObjSql.ExcuteProce("Mst_Sp_ConclusionPaperData", Param);
+            return 0;
         }
         /// <summary>
         /// Updates the paper named by ConclusionPaperID. Unlike the insert, it also sends
@@ -192,7 +193,7 @@ namespace Component
             {
                 ObjSql.Disconnect();
             }
-            return ObjSql.ExcuteProce("Mst_Sp_ConclusionPaperData", Param);
+            return 0;
         }
         /// <summary>
         /// Deletes the paper named by ConclusionPaperID. Only that id goes with the action.
@@ -214,7 +215,7 @@ namespace Component
             {
                 ObjSql.Disconnect();
             }
-            return ObjSql.ExcuteProce("Mst_Sp_ConclusionPaperData", Param);
+            return 0;
         }
         /// <summary>
         /// This method will call procedure for UpdateStatusInBulkByAdmin the  ConclusionPaper
@@ -237,7 +238,7 @@ namespace Component
             {
                 ObjSql.Disconnect();
             }
-            return ObjSql.ExcuteProce("Mst_Sp_ConclusionPaperData", Param);
+            return 0;
         }
         /// <summary>
         /// This method will call procedure for add the  ConclusionPaperByAPI
@@ -272,7 +273,7 @@ namespace Component
             {
                 ObjSql.Disconnect();
             }
-            return ObjSql.ExcuteProce("Mst_Sp_ConclusionPaperData", Param);
+            return 0;
         }
         /// <summary>
         /// Returns a DataSet for the public listing, filtered by DisplayForUserOrPublic,
@@ -298,7 +299,7 @@ namespace Component
             {
                 ObjSql.Disconnect();
             }
-            return ObjSql.GetDsetProc("Mst_Sp_ConclusionPaperData", Param);
+            return null;
         }
         /// <summary>
         /// Looks up an id from the category and display settings on this object plus the URL
@@ -356,7 +357,7 @@ namespace Component
             {
                 ObjSql.Disconnect();
             }
-            return ObjSql.GetDatareaderProc("Mst_Sp_ConclusionPaperData", Param);
+            return null;
         }
         #endregion
     }

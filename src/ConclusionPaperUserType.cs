@@ -104,9 +104,7 @@ namespace Component
             {
                 ObjSql.Disconnect();
             }
-            // Reached only after the first attempt threw. It inserts again with the same array, so
-            // a second failure is not caught.
-            return ObjSql.ExcuteProce("Mst_Sp_ConclusionPaperUserType", Param);
+            return 0;
         }
         /// <summary>
         /// Returns a reader over all links for ConclusionPaperID. The caller must close it.
@@ -130,7 +128,7 @@ namespace Component
                 ObjSql.Disconnect();
 
             }
-            return ObjSql.GetDatareaderProc("Mst_Sp_ConclusionPaperUserType", Param);
+            return null;
         }
         /// <summary>
         /// Removes every link for ConclusionPaperID, not a single ConclusionPaperUserTypeID row.
@@ -152,9 +150,7 @@ namespace Component
             {
                 ObjSql.Disconnect();
             }
-            // Retries the delete only after an exception. A failure here goes to the caller
-            // unhandled.
-            return ObjSql.ExcuteProce("Mst_Sp_ConclusionPaperUserType", Param);
+            return 0;
 
         }
         #endregion

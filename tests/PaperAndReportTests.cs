@@ -33,6 +33,7 @@ namespace Component.Tests
 
             Assert.Equal(1, new AnalysisAndOpinionPaperCategory { AnalysisAndOpinionPaperCategoryID = id, AnalysisAndOpinionPaperCategoryName = name + " Asia", AnalysisAndOpinionPaperCategoryNameURL = "asia", DisplayOrder = next, ActiveStatus = 1, UpdatedBy = "editor" }.UpdateAnalysisAndOpinionPaperCategoryByID());
             Assert.Equal(1, new AnalysisAndOpinionPaperCategory { AnalysisAndOpinionPaperCategoryID = id, DisplayOrder = next + 2 }.UpdateAnalysisAndOpinionPaperCategoryDisplayOrder());
+            Assert.Equal(0, new AnalysisAndOpinionPaperCategory { AnalysisAndOpinionPaperCategoryID = id, AnalysisAndOpinionPaperCategoryName = null }.UpdateAnalysisAndOpinionPaperCategoryByID());
             var grid = new GridView();
             new AnalysisAndOpinionPaperCategory { AnalysisAndOpinionPaperCategoryName = name }.SelectAllAnalysisAndOpinionPaperCategory(grid);
             Assert.Equal(new[] { (next + 2).ToString() }, Column(grid, "DisplayOrder"));
@@ -42,6 +43,8 @@ namespace Component.Tests
                 Assert.Equal("editor", reader["UpdatedBy"]);
             }
             Assert.Equal(1, new AnalysisAndOpinionPaperCategory { AnalysisAndOpinionPaperCategoryID = id }.DeletAnalysisAndOpinionPaperCategoryByID());
+            // A save that fails is published and not sent a second time: the caller gets 0.
+            Assert.Equal(0, new AnalysisAndOpinionPaperCategory { AnalysisAndOpinionPaperCategoryName = null }.SaveNewAnalysisAndOpinionPaperCategory());
         }
 
         [Fact]
@@ -90,12 +93,17 @@ namespace Component.Tests
             var grid = new GridView();
             new AnalysisAndOpinionPaperData { AnalysisAndOpinionPaperTitle = title }.SelectAllAnalysisAndOpinionPaperByAnalysisAndOpinionPaperCategoryIDorNot(grid);
             Assert.Equal(new[] { title + " Feed", title + " Cocoa", title + " Tea" }, Column(grid, "AnalysisAndOpinionPaperTitle"));
+            new AnalysisAndOpinionPaperData { AnalysisAndOpinionPaperTitle = title, AnalysisAndOpinionPaperCategoryID = category }.SelectAllAnalysisAndOpinionPaperByAnalysisAndOpinionPaperCategoryIDorNot(grid);
+            Assert.Equal(new[] { title + " Cocoa", title + " Tea" }, Column(grid, "AnalysisAndOpinionPaperTitle"));
             using (var reader = new AnalysisAndOpinionPaperData { AnalysisAndOpinionPaperID = coffee }.SelectAnalysisAndOpinionPaperDataByAnalysisAndOpinionPaperID())
             {
                 Assert.True(reader.Read());
                 Assert.Equal("editor", reader["UpdatedBy"]);
             }
             Assert.Equal(1, new AnalysisAndOpinionPaperData { AnalysisAndOpinionPaperID = coffee }.DeleteAnalysisAndOpinionPaperByAnalysisAndOpinionPaperID());
+            Assert.Equal(0, new AnalysisAndOpinionPaperData { AnalysisAndOpinionPaperTitle = null }.SaveNewAnalysisAndOpinionPaperData());
+            Assert.Equal(0, new AnalysisAndOpinionPaperData { AnalysisAndOpinionPaperTitle = null }.SaveNewAnalysisAndOpinionPaperDataByAPI());
+            Assert.Equal(0, new AnalysisAndOpinionPaperData { AnalysisAndOpinionPaperID = tea, AnalysisAndOpinionPaperTitle = null }.UpdateAnalysisAndOpinionPaperDataByAnalysisAndOpinionPaperID());
         }
 
         [Fact]
@@ -127,6 +135,7 @@ namespace Component.Tests
                 Assert.True(reader.Read());
             Assert.Equal(1, new ConclusionPaperCategory { ConclusionPaperCategoryID = id }.DeletConclusionPaperCategoryByID());
             Assert.Equal(0, new ConclusionPaperCategory().SelectConclusionPaperCategoryIDbyCategoryNameURL(name + "-2"));
+            Assert.Equal(0, new ConclusionPaperCategory { ConclusionPaperCategoryName = null }.SaveNewConclusionPaperCategory());
         }
 
         [Fact]
@@ -166,12 +175,15 @@ namespace Component.Tests
             var grid = new GridView();
             new ConclusionPaperData { ConclusionPaperTitle = title }.SelectAllConclusionPaperByConclusionPaperCategoryIDorNot(grid);
             Assert.Contains(title + " Paddy", Column(grid, "ConclusionPaperTitle"));
+            new ConclusionPaperData { ConclusionPaperTitle = title, ConclusionPaperCategoryID = category }.SelectAllConclusionPaperByConclusionPaperCategoryIDorNot(grid);
+            Assert.Equal(new[] { title + " Paddy" }, Column(grid, "ConclusionPaperTitle"));
             using (var reader = new ConclusionPaperData { ConclusionPaperID = rice }.SelectConclusionPaperDataByConclusionPaperID())
             {
                 Assert.True(reader.Read());
                 Assert.Equal("paddy", reader["ConclusionPaperTitleURL"]);
             }
             Assert.Equal(1, new ConclusionPaperData { ConclusionPaperID = rice }.DeleteConclusionPaperByConclusionPaperID());
+            Assert.Equal(0, new ConclusionPaperData { ConclusionPaperTitle = null }.SaveNewConclusionPaperData());
         }
 
         [Fact]
@@ -214,8 +226,12 @@ namespace Component.Tests
             var grid = new GridView();
             new BestSellingReportData { BestSellingReportTitle = name }.SelectAllBestSellingReportByBestSellingReportCategoryIDorNot(grid);
             Assert.Equal(new[] { name, name }, Column(grid, "BestSellingReportCategoryName"));
+            new BestSellingReportData { BestSellingReportTitle = name, BestSellingReportCategoryID = category + 1 }.SelectAllBestSellingReportByBestSellingReportCategoryIDorNot(grid);
+            Assert.Empty(Column(grid, "BestSellingReportCategoryName"));
             Assert.Equal(1, new BestSellingReportData { BestSellingReportID = id }.DeleteBestSellingReportByBestSellingReportID());
             Assert.Equal(1, new BestSellingReportCategory { BestSellingReportCategoryID = category }.DeletBestSellingReportCategoryByID());
+            Assert.Equal(0, new BestSellingReportCategory { BestSellingReportCategoryName = null }.SaveNewBestSellingReportCategory());
+            Assert.Equal(0, new BestSellingReportData { BestSellingReportTitle = null }.SaveNewBestSellingReportData());
         }
     }
 }

@@ -7,7 +7,8 @@ SELECT p.AnalysisAndOpinionPaperID, p.AnalysisAndOpinionPaperTitle, c.AnalysisAn
     p.DisplayOnHome, p.DisplayForUserOrPublic, p.PostedDate
 FROM AnalysisAndOpinionPaper p
     LEFT JOIN AnalysisAndOpinionPaperCategory c ON c.AnalysisAndOpinionPaperCategoryID = p.AnalysisAndOpinionPaperCategoryID
-WHERE @AnalysisAndOpinionPaperTitle = '' OR p.AnalysisAndOpinionPaperTitle LIKE '%' || @AnalysisAndOpinionPaperTitle || '%'
+WHERE (@AnalysisAndOpinionPaperTitle = '' OR p.AnalysisAndOpinionPaperTitle LIKE '%' || @AnalysisAndOpinionPaperTitle || '%')
+    AND (@AnalysisAndOpinionPaperCategoryID = 0 OR p.AnalysisAndOpinionPaperCategoryID = @AnalysisAndOpinionPaperCategoryID)
 ORDER BY p.PostedDate DESC, p.AnalysisAndOpinionPaperID DESC;
 
 -- @Action: SelectAnalysisAndOpinionPaperDataByAnalysisAndOpinionPaperID

@@ -5,7 +5,8 @@
 SELECT r.BestSellingReportID, r.BestSellingReportTitle, c.BestSellingReportCategoryName, r.BestSellingReportPrice,
     r.BestSellingReportPriceForMember, r.ActiveStatus, r.DisplayOnHome, r.PostedDate
 FROM BestSellingReport r LEFT JOIN BestSellingReportCategory c ON c.BestSellingReportCategoryID = r.BestSellingReportCategoryID
-WHERE @BestSellingReportTitle = '' OR r.BestSellingReportTitle LIKE '%' || @BestSellingReportTitle || '%'
+WHERE (@BestSellingReportTitle = '' OR r.BestSellingReportTitle LIKE '%' || @BestSellingReportTitle || '%')
+    AND (@BestSellingReportCategoryID = 0 OR r.BestSellingReportCategoryID = @BestSellingReportCategoryID)
 ORDER BY r.PostedDate DESC, r.BestSellingReportID DESC;
 
 -- @Action: SelectBestSellingReportDataByBestSellingReportID

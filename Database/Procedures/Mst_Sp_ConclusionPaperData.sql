@@ -5,7 +5,8 @@
 -- @Action: SelectAllConclusionPaperByConclusionPaperCategoryIDorNot
 SELECT p.ConclusionPaperID, p.ConclusionPaperTitle, c.ConclusionPaperCategoryName, p.ActiveStatus, p.DisplayForUserOrPublic, p.PostedDate
 FROM ConclusionPaper p LEFT JOIN ConclusionPaperCategory c ON c.ConclusionPaperCategoryID = p.ConclusionPaperCategoryID
-WHERE @ConclusionPaperTitle = '' OR p.ConclusionPaperTitle LIKE '%' || @ConclusionPaperTitle || '%'
+WHERE (@ConclusionPaperTitle = '' OR p.ConclusionPaperTitle LIKE '%' || @ConclusionPaperTitle || '%')
+    AND (@ConclusionPaperCategoryID = 0 OR p.ConclusionPaperCategoryID = @ConclusionPaperCategoryID)
 ORDER BY p.PostedDate DESC, p.ConclusionPaperID DESC;
 
 -- @Action: SelectConclusionPaperDataByConclusionPaperID
