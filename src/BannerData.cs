@@ -153,7 +153,7 @@ namespace Component
             {
                 ObjSql.Disconnect();
             }
-            return ObjSql.GetDatareaderProc("Mst_Sp_BannerData", param);
+            return null;
         }
 
 
@@ -192,7 +192,7 @@ namespace Component
             {
                 ObjSql.Disconnect();
             }
-            return ObjSql.ExcuteProce("Mst_Sp_BannerData", param);
+            return 0;
         }
 
 
@@ -227,7 +227,7 @@ namespace Component
             {
                 ObjSql.Disconnect();
             }
-            return ObjSql.ExcuteProce("Mst_Sp_BannerData", param);
+            return 0;
         }
 
         /// <summary>
@@ -253,7 +253,7 @@ namespace Component
             {
                 ObjSql.Disconnect();
             }
-            return ObjSql.ExcuteProce("Mst_Sp_BannerData", param);
+            return 0;
         }
 
 
@@ -280,7 +280,7 @@ namespace Component
             {
                 ObjSql.Disconnect();
             }
-            return ObjSql.ExcuteProce("Mst_Sp_BannerData", param);
+            return 0;
         }
 
         /// <summary>
@@ -305,7 +305,7 @@ namespace Component
             {
                 ObjSql.Disconnect();
             }
-            return ObjSql.GetDsetProc("Mst_Sp_BannerData", param);
+            return null;
         }
 
         /// <summary>
@@ -330,7 +330,7 @@ namespace Component
             {
                 ObjSql.Disconnect();
             }
-            return ObjSql.GetDatareaderProc("Mst_Sp_BannerData", param);
+            return null;
         }
     }
 }

@@ -227,9 +227,7 @@ namespace Component
                 // Disconnect runs after the reader has been produced, before the caller uses it.
                 ObjSql.Disconnect();
             }
-            // Reached only when the first call threw; the procedure runs again and any new
-            // exception propagates.
-            return ObjSql.GetDatareaderProc("Mst_Sp_CMSData", Proc);
+            return null;
         }
         /// <summary>
         /// Inserts a page from every property except CMSID and PostedDate. Twenty slots are filled,
@@ -273,9 +271,7 @@ namespace Component
             {
                 ObjSql.Disconnect();
             }
-            // Reached only after a failure. The insert is sent once more, so a second row is
-            // written if the first attempt had already reached the database.
-            return ObjSql.ExcuteProce("Mst_Sp_CMSData", Proc);
+            return 0;
         }
 
         /// <summary>
@@ -322,9 +318,7 @@ namespace Component
             {
                 ObjSql.Disconnect();
             }
-            // Reached only after a failure; the update is repeated and its result or exception
-            // returned.
-            return ObjSql.ExcuteProce("Mst_Sp_CMSData", Proc);
+            return 0;
         }
 
         /// <summary>
@@ -348,8 +342,7 @@ namespace Component
             {
                 ObjSql.Disconnect();
             }
-            // Reached only when the first attempt threw; the reorder is sent again.
-            return ObjSql.ExcuteProce("Mst_Sp_CMSData", Proc);
+            return 0;
         }
         /// <summary>
         /// Deletes the page whose id is in CMSID. With the default of 0, the procedure receives id
@@ -372,8 +365,7 @@ namespace Component
             {
                 ObjSql.Disconnect();
             }
-            // After a failure the delete runs a second time, outside the catch.
-            return ObjSql.ExcuteProce("Mst_Sp_CMSData", Proc);
+            return 0;
         }
         /// <summary>
         /// Returns the ExcuteProce result for this action, read as the highest display order among
@@ -395,9 +387,7 @@ namespace Component
             {
                 ObjSql.Disconnect();
             }
-            // Reached only after a failure; the query is repeated and any exception goes to the
-            // caller.
-            return ObjSql.ExcuteProce("Mst_Sp_CMSData", Proc);
+            return 0;
         }
         #endregion
     }

@@ -185,9 +185,7 @@ namespace Component
                 // is called while the caller still holds the reader.
                 ObjSql.Disconnect();
             }
-            // This line runs only when the try block threw. It runs the same procedure a second
-            // time, outside any catch, so an exception from this run reaches the caller.
-            return ObjSql.GetDatareaderProc("Mst_Sp_ClientLogo", Proc);
+            return null;
         }
 
         /// <summary>
@@ -222,9 +220,7 @@ namespace Component
             {
                 ObjSql.Disconnect();
             }
-            // Reached only after a failure. The insert is attempted once more and the result is
-            // returned; a second exception is not caught here.
-            return ObjSql.ExcuteProce("Mst_Sp_ClientLogo", Proc);
+            return 0;
         }
 
         /// <summary>
@@ -258,9 +254,7 @@ namespace Component
             {
                 ObjSql.Disconnect();
             }
-            // Reached only after a failure. The update is sent again, and any exception from that
-            // attempt propagates.
-            return ObjSql.ExcuteProce("Mst_Sp_ClientLogo", Proc);
+            return 0;
         }
 
         /// <summary>
@@ -287,8 +281,7 @@ namespace Component
             {
                 ObjSql.Disconnect();
             }
-            // Reached only when the first attempt threw; the same reorder is sent a second time.
-            return ObjSql.ExcuteProce("Mst_Sp_ClientLogo", Proc);
+            return 0;
         }
 
         /// <summary>
@@ -311,9 +304,7 @@ namespace Component
             {
                 ObjSql.Disconnect();
             }
-            // After a failure the delete is issued again; the second result or exception goes to
-            // the caller.
-            return ObjSql.ExcuteProce("Mst_Sp_ClientLogo", Proc);
+            return 0;
         }
 
         /// <summary>
@@ -336,7 +327,7 @@ namespace Component
             {
                 ObjSql.Disconnect();
             }
-            return ObjSql.ExcuteProce("Mst_Sp_ClientLogo", Proc);
+            return 0;
         }
 
         /// <summary>
@@ -359,9 +350,7 @@ namespace Component
             {
                 ObjSql.Disconnect();
             }
-            // Reached only after a failure; the query runs once more and its result or exception
-            // is returned.
-            return ObjSql.GetDsetProc("Mst_Sp_ClientLogo", Proc);
+            return null;
         }
 
         /// <summary>
@@ -383,7 +372,7 @@ namespace Component
             {
                 ObjSql.Disconnect();
             }
-            return ObjSql.GetDsetProc("Mst_Sp_ClientLogo", Proc);
+            return null;
         }
 
         #endregion Methods

@@ -158,7 +158,7 @@ namespace Component
             {
                 ObjSql.Disconnect();
             }
-            return ObjSql.GetDatareaderProc("Mst_Sp_GalleryCategory", objParam);
+            return null;
         }
         // This Medthod is Using For SaveGalleryCategory.
         public int SaveNewGalleryCategory()
@@ -183,7 +183,7 @@ namespace Component
             {
                 ObjSql.Disconnect();
             }
-            return ObjSql.ExcuteProce("Mst_Sp_GalleryCategory", objParam);
+            return 0;
         }
         // This Medthod is Using For UpdateGalleryCategoryByID.
         public int UpdateGalleryCategoryByID()
@@ -209,7 +209,7 @@ namespace Component
             {
                 ObjSql.Disconnect();
             }
-            return ObjSql.ExcuteProce("Mst_Sp_GalleryCategory", objParam);
+            return 0;
         }
         /// <summary>
         /// Changes only the display order of one category. Pair it with SelectMaxDisplayOrder when
@@ -234,7 +234,7 @@ namespace Component
             {
                 ObjSql.Disconnect();
             }
-            return ObjSql.ExcuteProce("Mst_Sp_GalleryCategory", objParam);
+            return 0;
         }
         //This Method Is Using For DeletGalleryCategoryByID.
         public int DeletGalleryCategoryByID()
@@ -255,7 +255,7 @@ namespace Component
             {
                 ObjSql.Disconnect();
             }
-            return ObjSql.ExcuteProce("Mst_Sp_GalleryCategory", objParam);
+            return 0;
         }
         //Use For SelectMaxDisplayOrder.
         public int SelectMaxDisplayOrder()
@@ -274,7 +274,7 @@ namespace Component
             {
                 ObjSql.Disconnect();
             }
-            return ObjSql.ExcuteProce("Mst_Sp_GalleryCategory", objParam);
+            return 0;
         }
         /// <summary>
         /// Bulk status change. Only the name and UpdatedBy are sent, so the procedure decides which
@@ -299,7 +299,7 @@ namespace Component
             {
                 ObjSql.Disconnect();
             }
-            return ObjSql.ExcuteProce("Mst_Sp_GalleryCategory", objParam);
+            return 0;
         }
     }
 }

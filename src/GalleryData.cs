@@ -198,7 +198,7 @@ namespace Component
             {
                 ObjSql.Disconnect();
             }
-            return ObjSql.GetDatareaderProc("Mst_Sp_Gallery", sqlParameters);
+            return null;
         }
 
         /// <summary>
@@ -230,7 +230,7 @@ namespace Component
             {
                 ObjSql.Disconnect();
             }
-            return ObjSql.ExcuteProce("Mst_Sp_Gallery", sqlParameters);
+            return 0;
         }
 
         public int UpdateGalleryByID()
@@ -258,7 +258,7 @@ namespace Component
             {
                 ObjSql.Disconnect();
             }
-            return ObjSql.ExcuteProce("Mst_Sp_Gallery", sqlParameters);
+            return 0;
         }
 
         /// <summary>
@@ -284,7 +284,7 @@ namespace Component
             {
                 ObjSql.Disconnect();
             }
-            return ObjSql.ExcuteProce("Mst_Sp_Gallery", sqlParameters);
+            return 0;
         }
 
         public int DeletGalleryByID()
@@ -305,7 +305,7 @@ namespace Component
             {
                 ObjSql.Disconnect();
             }
-            return ObjSql.ExcuteProce("Mst_Sp_Gallery", sqlParameters);
+            return 0;
         }
 
         public int SelectMaxDisplayOrder()
@@ -325,7 +325,7 @@ namespace Component
             {
                 ObjSql.Disconnect();
             }
-            return ObjSql.ExcuteProce("Mst_Sp_Gallery", sqlParameters);
+            return 0;
         }
 
         /// <summary>
@@ -351,7 +351,7 @@ namespace Component
             {
                 ObjSql.Disconnect();
             }
-            return ObjSql.ExcuteProce("Mst_Sp_Gallery", sqlParameters);
+            return 0;
         }
 
         /// <summary>
@@ -375,7 +375,7 @@ namespace Component
             {
                 ObjSql.Disconnect();
             }
-            return ObjSql.GetDsetProc("Mst_Sp_Gallery", sqlParameters);
+            return null;
         }
 
     }

@@ -238,7 +238,7 @@ namespace Component
 
                 ObjSql.Disconnect();
             }
-            return ObjSql.GetDatareaderProc("Mst_Sp_Team", param);
+            return null;
         }
 
         /// <summary>
@@ -274,7 +274,7 @@ namespace Component
             {
                 ObjSql.Disconnect();
             }
-            return ObjSql.ExcuteProce("Mst_Sp_Team", param);
+            return 0;
         }
 
         public int UpdateTeamByID()
@@ -304,7 +304,7 @@ namespace Component
             {
                 ObjSql.Disconnect();
             }
-            return ObjSql.ExcuteProce("Mst_Sp_Team", param);
+            return 0;
         }
 
         /// <summary>
@@ -330,7 +330,7 @@ namespace Component
             {
                 ObjSql.Disconnect();
             }
-            return ObjSql.ExcuteProce("Mst_Sp_Team", param);
+            return 0;
         }
 
         /// <summary>
@@ -355,7 +355,7 @@ namespace Component
             {
                 ObjSql.Disconnect();
             }
-            return ObjSql.ExcuteProce("Mst_Sp_Team", param);
+            return 0;
         }
 
         /// <summary>
@@ -379,7 +379,7 @@ namespace Component
             {
                 ObjSql.Disconnect();
             }
-            return ObjSql.ExcuteProce("Mst_Sp_Team", param);
+            return 0;
         }
 
         /// <summary>
@@ -404,7 +404,7 @@ namespace Component
             {
                 ObjSql.Disconnect();
             }
-            return ObjSql.ExcuteProce("Mst_Sp_Team", param);
+            return 0;
         }
 
         public DataSet SelectAllActiveTeamDataForFrontEndListing()
@@ -426,7 +426,7 @@ namespace Component
 
                 ObjSql.Disconnect();
             }
-            return ObjSql.GetDsetProc("Mst_Sp_Team", param);
+            return null;
         }
         #endregion
 

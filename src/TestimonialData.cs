@@ -203,7 +203,7 @@ namespace Component
             {
                 ObjSql.Disconnect();
             }
-            return ObjSql.GetDatareaderProc("Mst_Sp_Testimonial", param);
+            return null;
         }
         /// <summary>
         /// Inserts a testimonial from the current property values. UpdatedBy and the meta fields
@@ -238,7 +238,7 @@ namespace Component
             {
                 ObjSql.Disconnect();
             }
-            return ObjSql.ExcuteProce("Mst_Sp_Testimonial", param);
+            return 0;
         }
         public int UpdateTestimonialByID()
         {
@@ -267,7 +267,7 @@ namespace Component
             {
                 ObjSql.Disconnect();
             }
-            return ObjSql.ExcuteProce("Mst_Sp_Testimonial", param);
+            return 0;
         }
         /// <summary>
         /// Changes only the DisplayOrder of the row given by TestimonialID. Other rows are not
@@ -291,7 +291,7 @@ namespace Component
             {
                 ObjSql.Disconnect();
             }
-            return ObjSql.ExcuteProce("Mst_Sp_Testimonial", param);
+            return 0;
         }
         /// <summary>
         /// Deletes the row given by TestimonialID. If the ID was never set, 0 is sent.
@@ -313,7 +313,7 @@ namespace Component
             {
                 ObjSql.Disconnect();
             }
-            return ObjSql.ExcuteProce("Mst_Sp_Testimonial", param);
+            return 0;
         }
         /// <summary>
         /// The value reaches the caller through ExcuteProce's int return, not through a reader or
@@ -335,7 +335,7 @@ namespace Component
             {
                 ObjSql.Disconnect();
             }
-            return ObjSql.ExcuteProce("Mst_Sp_Testimonial", param);
+            return 0;
         }
         public int UpdateStatusInBulkByAdmin()
         {
@@ -355,7 +355,7 @@ namespace Component
             {
                 ObjSql.Disconnect();
             }
-            return ObjSql.ExcuteProce("Mst_Sp_Testimonial", param);
+            return 0;
         }
         /// <summary>
         /// Returns a DataSet for the home page. "Top5" and the active and home-page filters are
@@ -377,7 +377,7 @@ namespace Component
             {
                 ObjSql.Disconnect();
             }
-            return ObjSql.GetDsetProc("Mst_Sp_Testimonial", param);
+            return null;
         }
         /// <summary>
         /// Same pattern as the home-page query, using the conference-page action.
@@ -398,7 +398,7 @@ namespace Component
             {
                 ObjSql.Disconnect();
             }
-            return ObjSql.GetDsetProc("Mst_Sp_Testimonial", param);
+            return null;
         }
         /// <summary>
         /// Returns every testimonial the procedure counts as active, with no limit set here.
@@ -419,7 +419,7 @@ namespace Component
             {
                 ObjSql.Disconnect();
             }
-            return ObjSql.GetDsetProc("Mst_Sp_Testimonial", param);
+            return null;
         }
     }
 }

@@ -41,6 +41,8 @@ namespace Component.Tests
             Assert.Equal(1, new BannerData { BannerID = first }.DeletBannerDataByBannerID());
             new BannerData { BannerType = type }.SelectAllBannerDataForAdmin(grid);
             Assert.Equal(new[] { "Second" }, Column(grid, "BannerTitle"));
+            // A save that fails is published and not sent a second time: the caller gets 0.
+            Assert.Equal(0, new BannerData { BannerType = type, BannerTitle = null }.SaveNewBanner());
         }
 
         [Fact]
@@ -71,6 +73,7 @@ namespace Component.Tests
             Assert.Equal(1, new CMSData { CMSID = id }.DeleteCMSByCMSID());
             using (var reader = new CMSData { CMSID = id }.SelectCMSDataByCMSID())
                 Assert.False(reader.Read());
+            Assert.Equal(0, new CMSData { CMSTitle = null }.SaveNewCMSData());
         }
 
         [Fact]
@@ -104,6 +107,7 @@ namespace Component.Tests
                 Assert.Equal(0, reader["ActiveStatus"]);
             }
             Assert.Equal(1, new ClientLogo { ClientLogoID = hidden }.DeletClientLogoByID());
+            Assert.Equal(0, new ClientLogo { ClientLogoName = null }.SaveNewClientLogo());
         }
 
         [Fact]
@@ -167,6 +171,7 @@ namespace Component.Tests
                 Assert.Equal("Great", reader["TestimonialMessage"]);
             }
             Assert.Equal(1, new TestimonialData { TestimonialID = zero }.DeletTestimonialByID());
+            Assert.Equal(0, new TestimonialData { TestimonialName = null }.SaveNewTestimonial());
         }
 
         [Fact]
@@ -217,6 +222,8 @@ namespace Component.Tests
             Assert.Equal(1, new GalleryCategory { GalleryCategoryName = categoryId.ToString(), UpdatedBy = "0" }.UpdateStatusInBulkByAdmin());
             Assert.Equal(1, new GalleryData { GalleryID = galleryId }.DeletGalleryByID());
             Assert.Equal(1, new GalleryCategory { GalleryCategoryID = categoryId }.DeletGalleryCategoryByID());
+            Assert.Equal(0, new GalleryCategory { GalleryCategoryName = null }.SaveNewGalleryCategory());
+            Assert.Equal(0, new GalleryData { GalleryName = null }.SaveNewGallery());
         }
     }
 }
