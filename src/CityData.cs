@@ -162,7 +162,7 @@ namespace Component
             {
                 ObjSql.Disconnect();
             }
-            return ObjSql.GetDatareaderProc("Mst_Sp_CityData", _arrPara);
+            return null;
         }
 
         public int SaveCity()
@@ -190,7 +190,7 @@ namespace Component
                 ObjSql.Disconnect();
             }
 
-            return ObjSql.ExcuteProce("Mst_Sp_CityData", _arrPara);
+            return 0;
         }
 
         public int UpdateCity()
@@ -222,7 +222,7 @@ namespace Component
                 ObjSql.Disconnect();
             }
 
-            return ObjSql.ExcuteProce("Mst_Sp_CityData", _arrPara);
+            return 0;
         }
 
         /// <summary>
@@ -248,7 +248,7 @@ namespace Component
                 ObjSql.Disconnect();
             }
 
-            return ObjSql.ExcuteProce("Mst_Sp_CityData", _arrPara);
+            return 0;
         }
 
         /// <summary>
@@ -295,7 +295,7 @@ namespace Component
             {
                 ObjSql.Disconnect();
             }
-            return ObjSql.GetDsetProc("Mst_Sp_CityData", _arrPara);
+            return null;
         }
 
         #endregion Methods

@@ -146,7 +146,7 @@ namespace Component
             {
                 ObjSql.Disconnect();
             }
-            return ObjSql.GetDatareaderProc("Mst_Sp_CountryData", param);
+            return null;
         }
 
  
@@ -181,7 +181,7 @@ namespace Component
             {
                 ObjSql.Disconnect();
             }
-            return ObjSql.ExcuteProce("Mst_Sp_CountryData", param);
+            return 0;
         }
         /// <summary>
         /// Updates the row that CountryID names. A name, alias or status left unset overwrites the
@@ -212,7 +212,7 @@ namespace Component
             {
                 ObjSql.Disconnect();
             }
-            return ObjSql.ExcuteProce("Mst_Sp_CountryData", param);
+            return 0;
         }
 
         /// <summary>
@@ -236,7 +236,7 @@ namespace Component
             {
                 ObjSql.Disconnect();
             }
-            return ObjSql.ExcuteProce("Mst_Sp_CountryData", param);
+            return 0;
         }
         /// <summary>
         /// Same binding as BindDdCountry, with the same fixed column names, but it calls the
@@ -282,7 +282,7 @@ namespace Component
             {
                 ObjSql.Disconnect();
             }
-            return ObjSql.GetDsetProc("Mst_Sp_CountryData", param);
+            return null;
         }
     }
 }

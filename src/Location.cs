@@ -152,7 +152,7 @@ namespace Component
             {
                 ObjSql.Disconnect();
             }
-            return ObjSql.GetDatareaderProc("Mst_Sp_location", ArrPara);
+            return null;
         }
         /// <summary>
         /// LocationID and UpdatedOn are not sent on save. The return value is whatever ExcuteProce
@@ -182,7 +182,7 @@ namespace Component
             {
                 ObjSql.Disconnect();
             }
-            return ObjSql.ExcuteProce("Mst_Sp_location", ArrPara);
+            return 0;
         }
         /// <summary>
         /// LocationID picks the row to change. Every other property, including UpdatedOn, is sent
@@ -214,7 +214,7 @@ namespace Component
             {
                 ObjSql.Disconnect();
             }
-            return ObjSql.ExcuteProce("Mst_Sp_location", ArrPara);
+            return 0;
         }
         /// <summary>
         /// UpdatedBy is sent along with LocationID, so set both before calling.
@@ -237,7 +237,7 @@ namespace Component
             {
                 ObjSql.Disconnect();
             }
-            return ObjSql.ExcuteProce("Mst_Sp_location", ArrPara);
+            return 0;
         }
         /// <summary>
         /// If the call throws, the error is published and Str is returned still holding
@@ -286,7 +286,7 @@ namespace Component
                 ObjSql = null;
                 ObjEx = null;
             }
-            return ObjSql.GetDsetProc1("Mst_Sp_location", ArrPara);
+            return null;
         }
 
 
@@ -357,7 +357,7 @@ namespace Component
             {
                 ObjSql.Disconnect();
             }
-            return ObjSql.GetDatareaderProc("Mst_Sp_location", ArrPara);
+            return null;
         }
     }
 }

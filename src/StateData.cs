@@ -138,7 +138,7 @@ namespace Component
             {
                 ObjSql.Disconnect();
             }
-            return ObjSql.GetDatareaderProc("Mst_Sp_StateData", arrParam);
+            return null;
         }
 
         //InsertNew State
@@ -166,7 +166,7 @@ namespace Component
             {
                 ObjSql.Disconnect();
             }
-            return ObjSql.ExcuteProce("Mst_Sp_StateData", arrParam);
+            return 0;
         }
         //UpdateState
         public int UpdateState()
@@ -200,7 +200,7 @@ namespace Component
             {
                 ObjSql.Disconnect();
             }
-            return ObjSql.ExcuteProce("Mst_Sp_StateData", arrParam);
+            return 0;
         }
 
         public int DeleteStateByID()
@@ -224,7 +224,7 @@ namespace Component
             {
                 ObjSql.Disconnect();
             }
-            return ObjSql.ExcuteProce("Mst_Sp_StateData", arrParam);
+            return 0;
         }
 
         //BindDropDwn

@@ -214,7 +214,7 @@ namespace Component
 
                 ObjSql.Disconnect();
             }
-            return ObjSql.GetDatareaderProc("Mst_Sp_Storelocator", param);
+            return null;
         }
 
         /// <summary>
@@ -258,7 +258,7 @@ namespace Component
 
                 ObjSql.Disconnect();
             }
-            return ObjSql.ExcuteProce("Mst_Sp_Storelocator", param);
+            return 0;
         }
 
 
@@ -306,7 +306,7 @@ namespace Component
 
                 ObjSql.Disconnect();
             }
-            return ObjSql.ExcuteProce("Mst_Sp_Storelocator", param);
+            return 0;
         }
 
         /// <summary>
@@ -332,7 +332,7 @@ namespace Component
             {
                 ObjSql.Disconnect();
             }
-            return ObjSql.ExcuteProce("Mst_Sp_Storelocator", param);
+            return 0;
         }
 
         /// <summary>
@@ -361,7 +361,7 @@ namespace Component
             {
                 ObjSql.Disconnect();
             }
-            return ObjSql.GetDsetProc("Mst_Sp_Storelocator", param);
+            return null;
 
         }
 
@@ -388,7 +388,7 @@ namespace Component
             {
                 ObjSql.Disconnect();
             }
-            return ObjSql.ExcuteProce("Mst_Sp_Storelocator", param);
+            return 0;
         }
 
         /// <summary>
@@ -413,7 +413,7 @@ namespace Component
             {
                 ObjSql.Disconnect();
             }
-            return ObjSql.ExcuteProce("Mst_Sp_Storelocator", param);
+            return 0;
         }
         #endregion
 

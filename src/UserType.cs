@@ -159,7 +159,7 @@ namespace Component
             {
                 ObjSql.Disconnect();
             }
-            return ObjSql.GetDatareaderProc("Mst_Sp_UserType", param);
+            return null;
         }
         /// <summary>
         /// Inserts a user type, and unlike the testimonial insert it does send UpdatedBy. UpdatedOn
@@ -188,7 +188,7 @@ namespace Component
             {
                 ObjSql.Disconnect();
             }
-            return ObjSql.ExcuteProce("Mst_Sp_UserType", param);
+            return 0;
         }
         public int UpdateUserTypeByID()
         {
@@ -215,7 +215,7 @@ namespace Component
             {
                 ObjSql.Disconnect();
             }
-            return ObjSql.ExcuteProce("Mst_Sp_UserType", param);
+            return 0;
         }
         /// <summary>
         /// Changes only the DisplayOrder of the given row. Any renumbering of other rows is left to
@@ -239,7 +239,7 @@ namespace Component
             {
                 ObjSql.Disconnect();
             }
-            return ObjSql.ExcuteProce("Mst_Sp_UserType", param);
+            return 0;
         }
         /// <summary>
         /// Deletes by UserTypeID. An unset ID is sent as 0.
@@ -261,7 +261,7 @@ namespace Component
             {
                 ObjSql.Disconnect();
             }
-            return ObjSql.ExcuteProce("Mst_Sp_UserType", param);
+            return 0;
         }
 
         public int UpdateStatusInBulkByAdmin()
@@ -282,7 +282,7 @@ namespace Component
             {
                 ObjSql.Disconnect();
             }
-            return ObjSql.ExcuteProce("Mst_Sp_UserType", param);
+            return 0;
         }
 
         /// <summary>
@@ -304,7 +304,7 @@ namespace Component
             {
                 ObjSql.Disconnect();
             }
-            return ObjSql.ExcuteProce("Mst_Sp_UserType", param);
+            return 0;
         }
         /// <summary>
         /// Returns all user types for admin screens as a DataSet.
@@ -325,7 +325,7 @@ namespace Component
             {
                 ObjSql.Disconnect();
             }
-            return ObjSql.GetDsetProc("Mst_Sp_UserType", param);
+            return null;
         }
         /// <summary>
         /// Returns only the user types the procedure counts as active.
@@ -346,7 +346,7 @@ namespace Component
             {
                 ObjSql.Disconnect();
             }
-            return ObjSql.GetDsetProc("Mst_Sp_UserType", param);
+            return null;
         }
     }
 }

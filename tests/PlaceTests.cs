@@ -58,6 +58,10 @@ namespace Component.Tests
                 Assert.True(reader.Read());
                 Assert.Equal("Mysore", reader["CityName"]);
             }
+            // A save that fails is published and not sent a second time: the caller gets 0.
+            Assert.Equal(0, new CityData { CityID = mysuru, CityName = null }.UpdateCity());
+            Assert.Equal(0, new CityData { CityName = null, StateID = stateId }.SaveCity());
+            Assert.Equal(0, new StateData { StateName = null, CountryID = countryId }.SaveState());
 
             var states = new GridView();
             new StateData { CountryID = countryId }.SelectAllState(states);
@@ -155,6 +159,7 @@ namespace Component.Tests
             }
             Assert.Equal(1, new Location { LocationID = locationId }.DeleteLocationByLocationID());
             Assert.Null(new Location { LocationID = locationId }.SelectPincodeByLocationID1());
+            Assert.Equal(0, new Location { LocationName = null }.SaveLocation());
         }
 
         [Fact]
@@ -190,6 +195,9 @@ namespace Component.Tests
             var grid = new GridView();
             new StoreLocatorData().SelectAllStoreLocator(grid);
             Assert.Contains(keyword + " Church Street", Column(grid, "StoreLocatorTitle"));
+            shop.StoreLocatorTitle = null;
+            Assert.Equal(0, shop.UpdateStoreLocatorBYStoreLocatorID());
+            Assert.Equal(0, shop.SaveNewStoreLocator());
 
             Assert.Equal(1, new StoreLocatorData { StoreLocatorID = id }.DeletStoreLocatorByStoreLocatorID());
         }

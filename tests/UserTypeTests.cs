@@ -44,6 +44,8 @@ namespace Component.Tests
                 Assert.True(reader.Read());
                 Assert.Equal("readers", reader["UserTypeNameURL"]);
             }
+            Assert.Equal(0, new UserType { UserTypeID = b, UserTypeName = null }.UpdateUserTypeByID());
+            Assert.Equal(0, new UserType { UserTypeName = null }.SaveNewUserType());
 
             Assert.Equal(1, new UserType { UserTypeID = a }.DeletUserTypeByID());
             using (var reader = new UserType { UserTypeID = a }.SelectUserTypeByID())
