@@ -189,8 +189,7 @@ namespace Component
             {
                 ObjSql.Disconnect();
             }
-            // Runs only after the first call threw, and repeats it unguarded.
-            return ObjSql.GetDatareaderProc("Mst_Sp_ConferenceCategory", Param);
+            return null;
         }
         /// <summary>
         /// Insert. The int returned is whatever ExcuteProce yields for this action.
@@ -222,7 +221,7 @@ namespace Component
                 ObjSql.Disconnect();
 
             }
-            return ObjSql.ExcuteProce("Mst_Sp_ConferenceCategory", Param);
+            return 0;
 
         }
         public int UpdateConferenceCategoryByID()
@@ -254,7 +253,7 @@ namespace Component
                 ObjSql.Disconnect();
 
             }
-            return ObjSql.ExcuteProce("Mst_Sp_ConferenceCategory", Param);
+            return 0;
         }
         /// <summary>
         /// Only this row's order changes. Swapping two rows takes two calls, and nothing here makes
@@ -281,7 +280,7 @@ namespace Component
                 ObjSql.Disconnect();
 
             }
-            return ObjSql.ExcuteProce("Mst_Sp_ConferenceCategory", Param);
+            return 0;
         }
         /// <summary>
         /// Deletes by ConferenceCategoryID. The default value is 0.
@@ -305,7 +304,7 @@ namespace Component
             {
                 ObjSql.Disconnect();
             }
-            return ObjSql.ExcuteProce("Mst_Sp_ConferenceCategory", Param);
+            return 0;
         }  
         /// <summary>
         /// The set of rows to change is carried in ConferenceCategoryName. Its format is decided by
@@ -331,7 +330,7 @@ namespace Component
                 ObjSql.Disconnect();
 
             }
-            return ObjSql.ExcuteProce("Mst_Sp_ConferenceCategory", Param);
+            return 0;
 
         }
         /// <summary>
@@ -356,7 +355,7 @@ namespace Component
             {
                 ObjSql.Disconnect();
             }
-            return ObjSql.ExcuteProce("Mst_Sp_ConferenceCategory", Param);
+            return 0;
         }
         /// <summary>
         /// Unlike the conclusion paper version, it sends no ActiveStatus or UpdatedBy. Filtering to

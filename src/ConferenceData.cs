@@ -162,12 +162,13 @@ namespace Component
             set { _DisplayForUserOrPublic = value; }
         }
         /// <summary>
-        /// Binds the admin grid in place and returns nothing. The filter inputs are ConferenceTitle
-        /// and UpdatedBy, so set those first; left unset, they go as empty strings.
+        /// Binds the admin grid in place and returns nothing. The filter inputs are ConferenceTitle,
+        /// UpdatedBy and ConferenceCategoryID, so set those first; left unset, they go as empty
+        /// strings and 0.
         /// </summary>
         public void SelectAllConferenceByConferenceCategoryIDorNot(System.Web.UI.WebControls.GridView ConferenceCategoryGrid)
         {
-             System.Data.SqlClient.SqlParameter[] param = new System.Data.SqlClient.SqlParameter[3];
+             System.Data.SqlClient.SqlParameter[] param = new System.Data.SqlClient.SqlParameter[4];
             try
             {
                  // The "@Action" text must match a branch name inside Mst_Sp_ConferenceData
@@ -175,6 +176,7 @@ namespace Component
                  param[0] = new System.Data.SqlClient.SqlParameter("@Action", "SelectAllConferenceByConferenceCategoryIDorNot");
                  param[1] = new System.Data.SqlClient.SqlParameter("@ConferenceTitle", ConferenceTitle);
                  param[2] = new System.Data.SqlClient.SqlParameter("@UpdatedBy", UpdatedBy);
+                 param[3] = new System.Data.SqlClient.SqlParameter("@ConferenceCategoryID", ConferenceCategoryID);
                 // GdBind_SNO fills and binds ConferenceCategoryGrid itself, so the grid holds the
                 // rows once this returns.
                 ObjSql.GdBind_SNO(ConferenceCategoryGrid, "Mst_Sp_ConferenceData", param);
@@ -210,7 +212,7 @@ namespace Component
             {
                 ObjSql.Disconnect();
             }
-            return ObjSql.GetDatareaderProc("Mst_Sp_ConferenceData", param);
+            return null;
         }
 
         /// <summary>
@@ -267,7 +269,7 @@ namespace Component
             {
                 ObjSql.Disconnect();
             }
-            return ObjSql.ExcuteProce("Mst_Sp_ConferenceData", param);
+            return 0;
         }
         /// <summary>
         /// Updates the conference that ConferenceID names with every editable field. Any property
@@ -321,7 +323,7 @@ namespace Component
             {
                 ObjSql.Disconnect();
             }
-            return ObjSql.ExcuteProce("Mst_Sp_ConferenceData", param);
+            return 0;
         }
 
         /// <summary>
@@ -344,7 +346,7 @@ namespace Component
             {
                 ObjSql.Disconnect();
             }
-            return ObjSql.ExcuteProce("Mst_Sp_ConferenceData", param);
+            return 0;
         }
         /// <summary>
         /// Changes the status of several rows in one call. The only inputs are ConferenceTitle and
@@ -368,7 +370,7 @@ namespace Component
             {
                 ObjSql.Disconnect();
             }
-            return ObjSql.ExcuteProce("Mst_Sp_ConferenceData", param);
+            return 0;
         }
         
           /// <summary>
@@ -394,7 +396,7 @@ namespace Component
             {
                 ObjSql.Disconnect();
             }
-            return ObjSql.GetDsetProc("Mst_Sp_ConferenceData", param);
+            return null;
         }
         
     }

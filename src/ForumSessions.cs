@@ -234,7 +234,7 @@ namespace Component
             {
                 ObjSql.Disconnect();
             }
-            return ObjSql.GetDatareaderProc("Mst_Sp_ForumSessions", param);
+            return null;
         }
 
         /// <summary>
@@ -281,7 +281,7 @@ namespace Component
             {
                 ObjSql.Disconnect();
             }
-            return ObjSql.ExcuteProce("Mst_Sp_ForumSessions", param);
+            return 0;
         }
 
         /// <summary>
@@ -328,7 +328,7 @@ namespace Component
             {
                 ObjSql.Disconnect();
             }
-            return ObjSql.ExcuteProce("Mst_Sp_ForumSessions", param);
+            return 0;
         }
 
 
@@ -352,7 +352,7 @@ namespace Component
             {
                 ObjSql.Disconnect();
             }
-            return ObjSql.ExcuteProce("Mst_Sp_ForumSessions", param);
+            return 0;
         }
 
         /// <summary>
@@ -377,7 +377,7 @@ namespace Component
             {
                 ObjSql.Disconnect();
             }
-            return ObjSql.ExcuteProce("Mst_Sp_ForumSessions", param);
+            return 0;
         }
 
 
@@ -403,7 +403,7 @@ namespace Component
             {
                 ObjSql.Disconnect();
             }
-            return ObjSql.GetDsetProc("Mst_Sp_ForumSessions", param);
+            return null;
         }
 
         /// <summary>
@@ -426,7 +426,7 @@ namespace Component
             {
                 ObjSql.Disconnect();
             }
-            return ObjSql.GetDsetProc("Mst_Sp_ForumSessions", param);
+            return null;
         }
 
         /// <summary>
@@ -487,7 +487,7 @@ namespace Component
             {
                 ObjSql.Disconnect();
             }
-            return ObjSql.GetDatareaderProc("Mst_Sp_ForumSessions", param);
+            return null;
         }
 
         /// <summary>
@@ -510,7 +510,7 @@ namespace Component
             {
                 ObjSql.Disconnect();
             }
-            return ObjSql.GetDsetProc("Mst_Sp_ForumSessions", param);
+            return null;
         }
 
         #endregion

@@ -246,7 +246,7 @@ namespace Component
             {
                 ObjSql.Disconnect();
             }
-            return ObjSql.GetDatareaderProc("Mst_Sp_Podcast", arrParam);
+            return null;
         }
 
         //Saving New Podcast
@@ -285,7 +285,7 @@ namespace Component
             {
                 ObjSql.Disconnect();
             }
-            return ObjSql.ExcuteProce("Mst_Sp_Podcast", arrParam);
+            return 0;
         }
 
         //Update Podcast Data By ID
@@ -325,7 +325,7 @@ namespace Component
             {
                 ObjSql.Disconnect();
             }
-            return ObjSql.ExcuteProce("Mst_Sp_Podcast", arrParam);
+            return 0;
         }
 
         //Update Podcast Display Order  By ID
@@ -352,7 +352,7 @@ namespace Component
             {
                 ObjSql.Disconnect();
             }
-            return ObjSql.ExcuteProce("Mst_Sp_Podcast", arrParam);
+            return 0;
         }
 
         /// <summary>
@@ -377,7 +377,7 @@ namespace Component
             {
                 ObjSql.Disconnect();
             }
-            return ObjSql.ExcuteProce("Mst_Sp_Podcast", arrParam);
+            return 0;
         }
 
         //getting Maximum Display Order
@@ -399,7 +399,7 @@ namespace Component
             {
                 ObjSql.Disconnect();
             }
-            return ObjSql.ExcuteProce("Mst_Sp_Podcast", arrParam);
+            return 0;
         }
 
         /// <summary>
@@ -425,7 +425,7 @@ namespace Component
             {
                 ObjSql.Disconnect();
             }
-            return ObjSql.ExcuteProce("Mst_Sp_Podcast", arrParam);
+            return 0;
         }
 
 
@@ -461,7 +461,7 @@ namespace Component
             {
                 ObjSql.Disconnect();
             }
-            return ObjSql.ExcuteProce("Mst_Sp_Podcast", arrParam);
+            return 0;
         }
 
         /// <summary>
@@ -492,7 +492,7 @@ namespace Component
             {
                 ObjSql.Disconnect();
             }
-            return ObjSql.GetDsetProc("Mst_Sp_Podcast", arrParam);
+            return null;
         }
     }
 }

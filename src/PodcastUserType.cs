@@ -85,7 +85,7 @@ namespace Component
             {
                 ObjSql.Disconnect();
             }
-            return ObjSql.ExcuteProce("Mst_Sp_PodcastUserType", arrParam);
+            return 0;
         }
 
         //Select Podcast User Type Data By Podcast ID
@@ -110,7 +110,7 @@ namespace Component
             {
                 ObjSql.Disconnect();
             }
-            return ObjSql.GetDatareaderProc("Mst_Sp_PodcastUserType", arrParam);
+            return null;
         }
 
         //Delete Podcast User Type Data By Podcast ID
@@ -135,7 +135,7 @@ namespace Component
             {
                 ObjSql.Disconnect();
             }
-            return ObjSql.ExcuteProce("Mst_Sp_PodcastUserType", arrParam);
+            return 0;
         }
     }
 }

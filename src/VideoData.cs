@@ -273,7 +273,7 @@ namespace Component
             {
                 ObjSql.Disconnect();
             }
-            return ObjSql.GetDatareaderProc("Mst_Sp_Video", Parameter);
+            return null;
         }
 
         /// <summary>
@@ -308,7 +308,7 @@ namespace Component
             {
                 ObjSql.Disconnect();
             }
-            return ObjSql.ExcuteProce("Mst_Sp_Video", Parameter);
+            return 0;
         }
 
         /// <summary>
@@ -340,7 +340,7 @@ namespace Component
             {
                 ObjSql.Disconnect();
             }
-            return ObjSql.ExcuteProce("Mst_Sp_Video", Parameter);
+            return 0;
         }
 
 
@@ -369,7 +369,7 @@ namespace Component
             {
                 ObjSql.Disconnect();
             }
-            return ObjSql.ExcuteProce("Mst_Sp_Video", Parameter);
+            return 0;
         }
 
         /// <summary>
@@ -394,7 +394,7 @@ namespace Component
             {
                 ObjSql.Disconnect();
             }
-            return ObjSql.ExcuteProce("Mst_Sp_Video", Parameter);
+            return 0;
         }
 
         /// <summary>
@@ -418,7 +418,7 @@ namespace Component
             {
                 ObjSql.Disconnect();
             }
-            return ObjSql.ExcuteProce("Mst_Sp_Video", Parameter);
+            return 0;
         }
 
         /// <summary>
@@ -445,7 +445,7 @@ namespace Component
             {
                 ObjSql.Disconnect();
             }
-            return ObjSql.ExcuteProce("Mst_Sp_Video", Parameter);
+            return 0;
         }
 
 
@@ -479,7 +479,7 @@ namespace Component
             {
                 ObjSql.Disconnect();
             }
-            return ObjSql.ExcuteProce("Mst_Sp_Video", Parameter);
+            return 0;
         }
 
    
@@ -508,7 +508,7 @@ namespace Component
             {
                 ObjSql.Disconnect();
             }
-            return ObjSql.GetDsetProc("Mst_Sp_Video", Parameter);
+            return null;
         }
 
         /// <summary>
@@ -533,7 +533,7 @@ namespace Component
             {
                 ObjSql.Disconnect();
             }
-            return ObjSql.GetDsetProc("Mst_Sp_Video", Parameter);
+            return null;
         }
 
         #endregion

@@ -127,7 +127,7 @@ namespace Component
             {
                 ObjSql.Disconnect();
             }
-            return ObjSql.ExcuteProce("Mst_Sp_VideoUserType", Parameter);
+            return 0;
         }
 
         /// <summary>
@@ -152,7 +152,7 @@ namespace Component
             {
                 ObjSql.Disconnect();
             }
-            return ObjSql.GetDatareaderProc("Mst_Sp_VideoUserType", Parameter);
+            return null;
         }
 
         /// <summary>
@@ -177,7 +177,7 @@ namespace Component
             {
                 ObjSql.Disconnect();
             }
-            return ObjSql.ExcuteProce("Mst_Sp_VideoUserType", Parameter);
+            return 0;
         }
 
         #endregion

@@ -215,7 +215,7 @@ namespace Component
             {
                 ObjSql.Disconnect();
             }
-            return ObjSql.GetDatareaderProc("Mst_Sp_WorkshopCategory", Parameter);
+            return null;
         }
 
         /// <summary>
@@ -249,7 +249,7 @@ namespace Component
             {
                 ObjSql.Disconnect();
             }
-            return ObjSql.ExcuteProce("Mst_Sp_WorkshopCategory", Parameter);
+            return 0;
         }
 
         /// <summary>
@@ -286,7 +286,7 @@ namespace Component
             {
                 ObjSql.Disconnect();
             }
-            return ObjSql.ExcuteProce("Mst_Sp_WorkshopCategory", Parameter);
+            return 0;
         }
 
 
@@ -314,7 +314,7 @@ namespace Component
             {
                 ObjSql.Disconnect();
             }
-            return ObjSql.ExcuteProce("Mst_Sp_WorkshopCategory", Parameter);
+            return 0;
         }
 
         /// <summary>
@@ -338,7 +338,7 @@ namespace Component
             {
                 ObjSql.Disconnect();
             }
-            return ObjSql.ExcuteProce("Mst_Sp_WorkshopCategory", Parameter);
+            return 0;
         }
 
         /// <summary>
@@ -361,7 +361,7 @@ namespace Component
             {
                 ObjSql.Disconnect();
             }
-            return ObjSql.ExcuteProce("Mst_Sp_WorkshopCategory", Parameter);
+            return 0;
         }
 
         /// <summary>
@@ -387,7 +387,7 @@ namespace Component
             {
                 ObjSql.Disconnect();
             }
-            return ObjSql.ExcuteProce("Mst_Sp_WorkshopCategory", Parameter);
+            return 0;
         }
 
         /// <summary>

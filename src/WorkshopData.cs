@@ -167,20 +167,21 @@ namespace Component
         }
 
         /// <summary>
-        /// Fills the admin grid. WorkshopTitle and UpdatedBy are passed as the filter values. If
-        /// binding throws, the error is published and not rethrown, so the grid keeps whatever data
-        /// it had before.
+        /// Fills the admin grid. WorkshopTitle, UpdatedBy and WorkshopCategoryID are passed as the
+        /// filter values. If binding throws, the error is published and not rethrown, so the grid
+        /// keeps whatever data it had before.
         /// </summary>
         public void SelectAllWorkshopByWorkshopCategoryIDorNot(GridView WorkshopCategoryGrid)
         {
             // The array length must match the number of slots filled below. An unfilled slot would
             // leave a null entry in the parameter list.
-            SqlParameter[] para = new SqlParameter[3];
+            SqlParameter[] para = new SqlParameter[4];
             try
             {
                 para[0] = new SqlParameter("@Action", "SelectAllWorkshopByWorkshopCategoryIDorNot");
                 para[1] = new SqlParameter("@WorkshopTitle", WorkshopTitle);
                 para[2] = new SqlParameter("@UpdatedBy", UpdatedBy);
+                para[3] = new SqlParameter("@WorkshopCategoryID", WorkshopCategoryID);
                 ObjSql.GdBind_SNO(WorkshopCategoryGrid, "Mst_Sp_WorkshopData", para);
             }
             catch (Exception ex)
@@ -214,7 +215,7 @@ namespace Component
             {
                 ObjSql.Disconnect();
             }
-            return (ObjSql.GetDatareaderProc("Mst_Sp_WorkshopData", para));
+            return null;
         }
 
         /// <summary>
@@ -262,7 +263,7 @@ namespace Component
             {
                 ObjSql.Disconnect();
             }
-            return (ObjSql.ExcuteProce("Mst_Sp_WorkshopData", para));
+            return 0;
         }
 
         /// <summary>
@@ -312,7 +313,7 @@ namespace Component
             {
                 ObjSql.Disconnect();
             }
-            return (ObjSql.ExcuteProce("Mst_Sp_WorkshopData", para));
+            return 0;
         }
 
         /// <summary>
@@ -336,7 +337,7 @@ namespace Component
             {
                 ObjSql.Disconnect();
             }
-            return (ObjSql.ExcuteProce("Mst_Sp_WorkshopData", para));
+            return 0;
         }
 
         /// <summary>
@@ -362,7 +363,7 @@ namespace Component
             {
                 ObjSql.Disconnect();
             }
-            return (ObjSql.ExcuteProce("Mst_Sp_WorkshopData", para));
+            return 0;
         }
 
         /// <summary>
@@ -388,7 +389,7 @@ namespace Component
             {
                 ObjSql.Disconnect();
             }
-            return (ObjSql.GetDsetProc("Mst_Sp_WorkshopData", para));
+            return null;
         }
     }
 }

@@ -50,6 +50,9 @@ namespace Component.Tests
                 Assert.Equal("Listen", reader["PodcastPunchLine"]);
             }
             Assert.Equal(1, new PodcastData { PodcastID = one }.DeletPodcastByID());
+            // A save that fails is published and not sent a second time: the caller gets 0.
+            Assert.Equal(0, new PodcastData { PodcastName = null }.SaveNewPodcast());
+            Assert.Equal(0, new PodcastData { PodcastName = null }.SaveNewPodcastByAPI());
         }
 
         [Fact]
@@ -90,6 +93,9 @@ namespace Component.Tests
                 Assert.Equal(5, reader["VideoContentID"]);
             }
             Assert.Equal(1, new VideoData { VideoID = feed }.DeletVideoByID());
+            Assert.Equal(0, new VideoData { VideoName = null }.SaveNewVideo());
+            Assert.Equal(0, new VideoData { VideoName = null }.SaveNewVideoByAPI());
+            Assert.Equal(0, new VideoData { VideoID = launch, VideoName = null }.UpdateVideoByID());
         }
 
         [Fact]
@@ -136,6 +142,9 @@ namespace Component.Tests
             var grid = new GridView();
             new ConferenceData { ConferenceTitle = name }.SelectAllConferenceByConferenceCategoryIDorNot(grid);
             Assert.Equal(2, grid.Rows.Count);
+            new ConferenceData { ConferenceTitle = name, ConferenceCategoryID = category + 1 }.SelectAllConferenceByConferenceCategoryIDorNot(grid);
+            Assert.Empty(grid.Rows);
+            Assert.Equal(0, new ConferenceData { ConferenceTitle = null }.SaveNewConferenceData());
             Assert.Equal(1, new ConferenceData { ConferenceID = id }.DeleteConferenceByConferenceID());
             Assert.Equal(1, new ConferenceCategory { ConferenceCategoryID = category }.DeletConferenceCategoryByID());
         }
@@ -184,6 +193,12 @@ namespace Component.Tests
             var grid = new GridView();
             new WorkshopData { WorkshopTitle = name }.SelectAllWorkshopByWorkshopCategoryIDorNot(grid);
             Assert.Equal(new[] { "0" }, Column(grid, "ActiveStatus"));
+            new WorkshopData { WorkshopTitle = name, WorkshopCategoryID = category + 1 }.SelectAllWorkshopByWorkshopCategoryIDorNot(grid);
+            Assert.Empty(grid.Rows);
+            Assert.Equal(0, new WorkshopData { WorkshopTitle = id.ToString(), UpdatedBy = null }.UpdateStatusInBulkByAdmin());
+            Assert.Equal(0, new WorkshopData { WorkshopID = id, WorkshopTitle = null }.UpdateWorkshopDataByWorkshopID());
+            Assert.Equal(0, new WorkshopData { WorkshopTitle = null }.SaveNewWorkshopData());
+            Assert.Equal(0, new WorkshopCategory { WorkshopCategoryName = null }.SaveNewWorkshopCategory());
             Assert.Equal(1, new WorkshopData { WorkshopID = id }.DeleteWorkshopByWorkshopID());
             Assert.Equal(1, new WorkshopCategory { WorkshopCategoryID = category }.DeletWorkshopCategoryByID());
         }
@@ -223,6 +238,7 @@ namespace Component.Tests
                 Assert.Equal("Dr Rao", reader["ForumSessionsSpeaker"]);
             }
             Assert.Equal(1, new ForumSessions { ForumSessionsID = past }.DeleteForumSessionsByID());
+            Assert.Equal(0, new ForumSessions { ForumSessionsTitle = null }.SaveNewForumSessions());
         }
     }
 }

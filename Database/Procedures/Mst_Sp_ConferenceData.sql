@@ -3,7 +3,8 @@
 -- @Action: SelectAllConferenceByConferenceCategoryIDorNot
 SELECT x.ConferenceID, x.ConferenceTitle, c.ConferenceCategoryName, x.ConferencePrice, x.ConferencePriceForMember, x.ActiveStatus, x.DisplayForUserOrPublic, x.PostedDate
 FROM Conference x LEFT JOIN ConferenceCategory c ON c.ConferenceCategoryID = x.ConferenceCategoryID
-WHERE @ConferenceTitle = '' OR x.ConferenceTitle LIKE '%' || @ConferenceTitle || '%'
+WHERE (@ConferenceTitle = '' OR x.ConferenceTitle LIKE '%' || @ConferenceTitle || '%')
+    AND (@ConferenceCategoryID = 0 OR x.ConferenceCategoryID = @ConferenceCategoryID)
 ORDER BY x.PostedDate DESC, x.ConferenceID DESC;
 
 -- @Action: SelectConferenceDataByConferenceID

@@ -3,7 +3,8 @@
 -- @Action: SelectAllWorkshopByWorkshopCategoryIDorNot
 SELECT x.WorkshopID, x.WorkshopTitle, c.WorkshopCategoryName, x.WorkshopPrice, x.WorkshopPriceForMember, x.ActiveStatus, x.DisplayForUserOrPublic, x.PostedDate
 FROM Workshop x LEFT JOIN WorkshopCategory c ON c.WorkshopCategoryID = x.WorkshopCategoryID
-WHERE @WorkshopTitle = '' OR x.WorkshopTitle LIKE '%' || @WorkshopTitle || '%'
+WHERE (@WorkshopTitle = '' OR x.WorkshopTitle LIKE '%' || @WorkshopTitle || '%')
+    AND (@WorkshopCategoryID = 0 OR x.WorkshopCategoryID = @WorkshopCategoryID)
 ORDER BY x.PostedDate DESC, x.WorkshopID DESC;
 
 -- @Action: SelectWorkshopDataByWorkshopID
