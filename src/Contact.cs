@@ -173,7 +173,7 @@ namespace Component
             {
                 ObjSql.Disconnect();
             }
-            return ObjSql.GetDatareaderProc("Mst_Sp_ContactUs", param);
+            return null;
         }
 
         /// <summary>
@@ -196,7 +196,7 @@ namespace Component
             {
                 ObjSql.Disconnect();
             }
-            return ObjSql.ExcuteProce("Mst_Sp_ContactUs", param);
+            return 0;
         }
 
         /// <summary>
@@ -226,7 +226,7 @@ namespace Component
                 ObjSql = null;
                 ObjEx = null;
             }
-            return ObjSql.GetDsetProc1("Mst_Sp_ContactUs", param);
+            return null;
         }
 
         /// <summary>
@@ -255,7 +255,7 @@ namespace Component
             {
                 ObjEx.PublishError("Error in procedure SaveNewEnquiry()", Ex);
             }
-            return ObjSql.ExcuteProce("Mst_Sp_ContactUs", param);
+            return 0;
         }
 
     }

@@ -504,7 +504,6 @@ namespace Component
             catch (Exception ex)
             {
                 ObjEx.PublishError("Error in procedure SelectAllDataCustomerDataBYAjax()", ex);
-                Ds = ObjSql.GetDsetProc("Mst_Sp_CustomerData", _arrPara);
             }
             return Ds;
         }
@@ -531,7 +530,7 @@ namespace Component
             {
                 ObjSql.Disconnect();
             }
-            return ObjSql.ExcuteProce("Mst_Sp_CustomerData", _arrPara);
+            return 0;
         }
         public int DeleteDataByAjaxType()
         {
@@ -552,7 +551,7 @@ namespace Component
             {
                 ObjSql.Disconnect();
             }
-            return ObjSql.ExcuteProce("Mst_Sp_CustomerData", _arrPara);
+            return 0;
         }
         public void BindDdCustomerData(DropDownList DdCustomer, String CustomerName, String CustomerID)
         {
@@ -588,7 +587,7 @@ namespace Component
             {
                 ObjSql.Disconnect();
             }
-            return ObjSql.GetDatareaderProc("Mst_Sp_CustomerData", _arrPara);
+            return null;
         }
         /// <summary>
         /// This method is Added from backend panel admin side 
@@ -624,7 +623,7 @@ namespace Component
             {
                 ObjSql.Disconnect();
             }
-            return ObjSql.ExcuteProce("Mst_Sp_CustomerData", _arrPara);
+            return 0;
         }
         public int DeleteCustomerByCustomerID()
         {
@@ -647,7 +646,7 @@ namespace Component
             {
                 ObjSql.Disconnect();
             }
-            return ObjSql.ExcuteProce("Mst_Sp_CustomerData", _arrPara);
+            return 0;
         }
         /// <summary>
         /// For Export records Excel
@@ -669,7 +668,7 @@ namespace Component
             {
                 ObjSql.Disconnect();
             }
-            return ObjSql.GetDsetProc("Mst_Sp_CustomerData", _arrPara);
+            return null;
         }
         /// <summary>
         /// This method is used to bind recent customer order
@@ -722,7 +721,7 @@ namespace Component
             {
                 ObjSql.Disconnect();
             }
-            return ObjSql.ExcuteProce("Mst_Sp_CustomerData", _arrPara);
+            return 0;
         }
         /// <summary>
         /// This method is used to check login
@@ -746,7 +745,7 @@ namespace Component
             {
                 ObjSql.Disconnect();
             }
-            return ObjSql.GetDatareaderProc("Mst_Sp_CustomerData", _arrPara);
+            return null;
         }
         public SqlDataReader SelectCustomerPasswordBCustomerEmailIDForForgetPasword()
         {
@@ -765,7 +764,7 @@ namespace Component
             {
                 ObjSql.Disconnect();
             }
-            return ObjSql.GetDatareaderProc("Mst_Sp_CustomerData", _arrPara);
+            return null;
         }
         /// <summary>
         /// This method is used to selectd the Customer data from the database 
@@ -788,7 +787,7 @@ namespace Component
             {
                 ObjSql.Disconnect();
             }
-            return ObjSql.GetDatareaderProc("Mst_Sp_CustomerData", _arrPara);
+            return null;
         }
         /// <summary>
         /// This method is used to updated the customer data from the database
@@ -824,7 +823,7 @@ namespace Component
             {
                 ObjSql.Disconnect();
             }
-            return ObjSql.ExcuteProce("Mst_Sp_CustomerData", _arrPara);
+            return 0;
         }
         /// <summary>
         /// pdate the profile image of cusomer
@@ -850,7 +849,7 @@ namespace Component
             {
                 ObjSql.Disconnect();
             }
-            return ObjSql.ExcuteProce("Mst_Sp_CustomerData", _arrPara);
+            return 0;
         }
         #endregion
     }

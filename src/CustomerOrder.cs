@@ -198,9 +198,7 @@ namespace Component
             {
                 ObjSql.Disconnect();
             }
-            // This second call is not inside a try block, so an exception it raises goes to the
-            // caller without being logged.
-            return ObjSql.GetDsetProc("Mst_Sp_CustomerOrder", objParam);
+            return null;
         }
         public DataSet ExportEmailIDsintoExcel()
         {
@@ -222,7 +220,7 @@ namespace Component
             {
                 ObjSql.Disconnect();
             }
-            return ObjSql.GetDsetProc1("Mst_Sp_CustomerOrder", objParam);
+            return null;
         }
         /// <summary>
         /// The action sent is "SaveNewOrderNo". The integer returned is whatever ExcuteProce yields
@@ -245,7 +243,7 @@ namespace Component
             {
                 ObjSql.Disconnect();
             }
-            return ObjSql.ExcuteProce("Mst_Sp_CustomerOrder", objParam);
+            return 0;
         }
         /// <summary>
         /// Inserts one order with its customer, report and amount details. Transaction fields are
@@ -288,7 +286,7 @@ namespace Component
             {
                 ObjSql.Disconnect();
             }
-            return ObjSql.ExcuteProce("Mst_Sp_CustomerOrder", objParam);
+            return 0;
         }
         /// <summary>
         /// Records the gateway result for an existing order, keyed by OrderNo. TransactionID,
@@ -317,7 +315,7 @@ namespace Component
             {
                 ObjSql.Disconnect();
             }
-            return ObjSql.ExcuteProce("Mst_Sp_CustomerOrder", objParam);
+            return 0;
         }
         /// <summary>
         /// Returns an open reader, while the finally block calls Disconnect before the caller reads
@@ -341,7 +339,7 @@ namespace Component
             {
                 ObjSql.Disconnect();
             }
-            return ObjSql.GetDatareaderProc("Mst_Sp_CustomerOrder", objParam);
+            return null;
         }
         /// <summary>
         /// Looks up contact details for the order by OrderNo only. No other property affects the
@@ -365,7 +363,7 @@ namespace Component
             {
                 ObjSql.Disconnect();
             }
-            return ObjSql.GetDatareaderProc("Mst_Sp_CustomerOrder", objParam);
+            return null;
         }
     }
 }

@@ -90,7 +90,7 @@ namespace Component
             {
                 ObjSql.Disconnect();
             }
-            return ObjSql.ExcuteProce("Mst_Sp_CustomerWishList", objParam);
+            return 0;
         }
         /// <summary>
         /// Deletes by the customer, type and item combination rather than by the row key. Use
@@ -116,7 +116,7 @@ namespace Component
             {
                 ObjSql.Disconnect();
             }
-            return ObjSql.ExcuteProce("Mst_Sp_CustomerWishList", objParam);
+            return 0;
         }
         /// <summary>
         /// Used to check whether a given item is already in the customer's wishlist, since it
@@ -142,7 +142,7 @@ namespace Component
             {
                 ObjSql.Disconnect();
             }
-            return ObjSql.GetDsetProc("Mst_Sp_CustomerWishList", objParam);
+            return null;
         }
         public DataSet SelectAllWishlistDataByCustomerID()
         {
@@ -162,7 +162,7 @@ namespace Component
             {
                 ObjSql.Disconnect();
             }
-            return ObjSql.GetDsetProc("Mst_Sp_CustomerWishList", objParam);
+            return null;
         }
         /// <summary>
         /// Deletes a single wishlist row by CustomerWishListID only. The customer is not part of
@@ -186,7 +186,7 @@ namespace Component
             {
                 ObjSql.Disconnect();
             }
-            return ObjSql.ExcuteProce("Mst_Sp_CustomerWishList", objParam);
+            return 0;
         }
     }
 }

@@ -112,7 +112,7 @@ namespace Component
             {
                 ObjSql.Disconnect();
             }
-            return ObjSql.ExcuteProce("Mst_Sp_Subscribe", param);
+            return 0;
         }
 
         /// <summary>
@@ -141,7 +141,7 @@ namespace Component
                 ObjEx = null;
             }
 
-            return ObjSql.GetDsetProc1("Mst_Sp_Subscribe", param);
+            return null;
         }
 
         /// <summary>
@@ -212,7 +212,7 @@ namespace Component
             {
                 ObjSql.Disconnect();
             }
-            return ObjSql.ExcuteProce("Mst_Sp_Subscribe", param);
+            return 0;
         }
         #endregion
     }

@@ -116,6 +116,8 @@ namespace Component.Tests
             Assert.Contains(orderNo, success);
             Assert.Empty(new CustomerOrder { OrderNo = orderNo, TransactionStatus = "Failed" }.SelectAllOrderNoData().Tables[0].Rows);
             Assert.Equal("INV-" + orderNo, new CustomerOrder { OrderNo = orderNo }.ExportEmailIDsintoExcel().Tables[0].Rows[0]["InvoiceNo"]);
+            // A save that fails is published and not sent a second time: the caller gets 0.
+            Assert.Equal(0, new CustomerOrder { OrderNo = orderNo, CustomerName = null }.SaveNewOrderOfCustomer());
         }
 
         [Fact]
@@ -136,6 +138,7 @@ namespace Component.Tests
             int podcastRow = (int)new CustomerWishlist { CustomerID = customerId }.SelectAllWishlistDataByCustomerID().Tables[0].Rows[0]["CustomerWishListID"];
             Assert.Equal(1, new CustomerWishlist { CustomerWishListID = podcastRow }.DeleteCustomerWishlistByCustomerWishListIDForFrontEnd());
             Assert.Empty(new CustomerWishlist { CustomerID = customerId }.SelectAllWishlistDataByCustomerID().Tables[0].Rows);
+            Assert.Equal(0, new CustomerWishlist { CustomerID = customerId, WishListType = null }.SaveNewProductOfWishlistCustomerIDWise());
         }
     }
 }

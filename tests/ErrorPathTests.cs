@@ -1,4 +1,3 @@
-using System.Data.SqlClient;
 using System.Diagnostics;
 using System.IO;
 using Xunit;
@@ -9,19 +8,18 @@ namespace Component.Tests
     public class ErrorPathTests
     {
         [Fact]
-        public void AFailingCallIsPublishedAndTheCallersSecondAttemptRuns()
+        public void AFailingCallIsPublishedOnceAndNotSentAgain()
         {
             var published = new StringWriter();
             var listener = new TextWriterTraceListener(published);
             Trace.Listeners.Add(listener);
             try
             {
-                // No EmailID: the insert fails, the catch publishes it and the second attempt, with
-                // the same parameters, fails again.
-                var error = Assert.Throws<SqlException>(() => new Subscribe { EmailID = null }.SaveNewSubscribeData());
-                Assert.Contains("NOT NULL", error.Errors[0].Message);
+                // No EmailID: the insert fails, the catch publishes it and the caller gets 0.
+                Assert.Equal(0, new Subscribe { EmailID = null }.SaveNewSubscribeData());
                 listener.Flush();
                 Assert.Contains("Error in procedure SaveSubscribe()", published.ToString());
+                Assert.Contains("NOT NULL", published.ToString());
             }
             finally
             {

@@ -71,6 +71,7 @@ namespace Component.Tests
             Assert.Equal(1, new Contact { ContactID = id }.DeleteEnquiryByEnquiryID());
             using (var reader = new Contact { ContactID = id }.SelectEnquiryByEnquiryID())
                 Assert.False(reader.Read());
+            Assert.Equal(0, new Contact { FullName = null }.SaveNewEnquiry());
         }
     }
 }

@@ -41,7 +41,7 @@ namespace Utility
 
         /// <summary>
         /// Runs one command for the procedure and clears its parameters afterwards, success or
-        /// failure, so that the caller may send the same array again.
+        /// failure, so that its parameters are free to join another command.
         /// </summary>
         static T Run<T>(SqlConnection connection, string proc, SqlParameter[] p, Func<SqlCommand, T> work)
         {

@@ -4,8 +4,8 @@ using System.Diagnostics;
 namespace Utility
 {
     /// <summary>
-    /// Records the errors that the data classes catch. It does not rethrow: the caller goes on
-    /// with its own retry path.
+    /// Records the errors that the data classes catch. It does not rethrow: the caller then hands
+    /// back no result (0, null or an empty value) and does not send the call again.
     /// </summary>
     public class ManageException
     {
