@@ -33,6 +33,7 @@ namespace Component.Tests
 
             Assert.Equal(1, new AnalysisAndOpinionPaperCategory { AnalysisAndOpinionPaperCategoryID = id, AnalysisAndOpinionPaperCategoryName = name + " Asia", AnalysisAndOpinionPaperCategoryNameURL = "asia", DisplayOrder = next, ActiveStatus = 1, UpdatedBy = "editor" }.UpdateAnalysisAndOpinionPaperCategoryByID());
             Assert.Equal(1, new AnalysisAndOpinionPaperCategory { AnalysisAndOpinionPaperCategoryID = id, DisplayOrder = next + 2 }.UpdateAnalysisAndOpinionPaperCategoryDisplayOrder());
+            // A save or update that fails is published and not sent a second time: the caller gets 0.
             Assert.Equal(0, new AnalysisAndOpinionPaperCategory { AnalysisAndOpinionPaperCategoryID = id, AnalysisAndOpinionPaperCategoryName = null }.UpdateAnalysisAndOpinionPaperCategoryByID());
             var grid = new GridView();
             new AnalysisAndOpinionPaperCategory { AnalysisAndOpinionPaperCategoryName = name }.SelectAllAnalysisAndOpinionPaperCategory(grid);
@@ -43,7 +44,6 @@ namespace Component.Tests
                 Assert.Equal("editor", reader["UpdatedBy"]);
             }
             Assert.Equal(1, new AnalysisAndOpinionPaperCategory { AnalysisAndOpinionPaperCategoryID = id }.DeletAnalysisAndOpinionPaperCategoryByID());
-            // A save that fails is published and not sent a second time: the caller gets 0.
             Assert.Equal(0, new AnalysisAndOpinionPaperCategory { AnalysisAndOpinionPaperCategoryName = null }.SaveNewAnalysisAndOpinionPaperCategory());
         }
 
