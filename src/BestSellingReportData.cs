@@ -191,20 +191,20 @@ namespace Component
         public void SelectAllBestSellingReportByBestSellingReportCategoryIDorNot(GridView BestSellingReportCategoryGrid)
         {
             /* Make object of sql parameter */
-            SqlParameter[] sqlParmGetdetails = new SqlParameter[4];
+            SqlParameter[] param = new SqlParameter[4];
             // The grid is bound inside the try, so a failure leaves the grid with whatever data it
             // held before and only publishes the error. The same title and UpdatedBy parameters as
             // in UpdateStatusInBulkByAdmin are sent here, with the category ID, to select the rows.
             try
             {
-                /* Put the values to be passed to the procedure in sqlParmGetdetails */
-                sqlParmGetdetails[0] = new SqlParameter("@Action", "SelectAllBestSellingReportByBestSellingReportCategoryIDorNot");
-                sqlParmGetdetails[1] = new SqlParameter("@BestSellingReportTitle", BestSellingReportTitle);
-                sqlParmGetdetails[2] = new SqlParameter("@UpdatedBy", UpdatedBy);
-                sqlParmGetdetails[3] = new SqlParameter("@BestSellingReportCategoryID", BestSellingReportCategoryID);
+                /* Put the values to be passed to the procedure in param */
+                param[0] = new SqlParameter("@Action", "SelectAllBestSellingReportByBestSellingReportCategoryIDorNot");
+                param[1] = new SqlParameter("@BestSellingReportTitle", BestSellingReportTitle);
+                param[2] = new SqlParameter("@UpdatedBy", UpdatedBy);
+                param[3] = new SqlParameter("@BestSellingReportCategoryID", BestSellingReportCategoryID);
 
                 /* Bind all records from the proc "Mst_Sp_BestSellingReportData" to the grid object */
-                ObjSql.GdBind_SNO(BestSellingReportCategoryGrid, "Mst_Sp_BestSellingReportData", sqlParmGetdetails);
+                ObjSql.GdBind_SNO(BestSellingReportCategoryGrid, "Mst_Sp_BestSellingReportData", param);
             }
             catch (Exception ex)
             {
@@ -224,18 +224,18 @@ namespace Component
         public SqlDataReader SelectBestSellingReportDataByBestSellingReportID()
         {
             /* Make object of sql parameter */
-            SqlParameter[] sqlParmGetdetails = new SqlParameter[2];
+            SqlParameter[] param = new SqlParameter[2];
             // The finally block calls Disconnect before the caller reads the returned
             // SqlDataReader. Whether the reader can still be read depends on how Connect manages
             // its connection, so any change to Disconnect must keep this method working.
             try
             {
-                /* Put the values to be passed to the procedure in sqlParmGetdetails */
-                sqlParmGetdetails[0] = new SqlParameter("@Action", "SelectBestSellingReportDataByBestSellingReportID");
-                sqlParmGetdetails[1] = new SqlParameter("@BestSellingReportID", BestSellingReportID);
+                /* Put the values to be passed to the procedure in param */
+                param[0] = new SqlParameter("@Action", "SelectBestSellingReportDataByBestSellingReportID");
+                param[1] = new SqlParameter("@BestSellingReportID", BestSellingReportID);
 
                 /* Execute the procedure "Mst_Sp_BestSellingReportData" and returns the details */
-                return ObjSql.GetDatareaderProc("Mst_Sp_BestSellingReportData", sqlParmGetdetails);
+                return ObjSql.GetDatareaderProc("Mst_Sp_BestSellingReportData", param);
             }
             catch (Exception ex)
             {
@@ -256,39 +256,39 @@ namespace Component
         public int SaveNewBestSellingReportData()
         {
             /* Make object of sql parameter */
-            SqlParameter[] sqlParmGetdetails = new SqlParameter[22];
+            SqlParameter[] param = new SqlParameter[22];
             // The array holds exactly 22 entries, so adding a parameter means growing the array
             // too. The save sends no @UpdatedOn; only the update does.
             try
             {
-                /* Put the values to be passed to the procedure in sqlParmGetdetails */
-                sqlParmGetdetails[0] = new SqlParameter("@Action", "SaveNewBestSellingReportData");
+                /* Put the values to be passed to the procedure in param */
+                param[0] = new SqlParameter("@Action", "SaveNewBestSellingReportData");
                 // The parameters are added by name, so their order in the array does not have to
                 // match the order in which the procedure declares them.
-                sqlParmGetdetails[1] = new SqlParameter("@BestSellingReportCategoryID", BestSellingReportCategoryID);
-                sqlParmGetdetails[2] = new SqlParameter("@BestSellingReportTitle", BestSellingReportTitle);
-                sqlParmGetdetails[3] = new SqlParameter("@BestSellingReportTitleURL", BestSellingReportTitleURL);
-                sqlParmGetdetails[4] = new SqlParameter("@SmallImg", SmallImg);
-                sqlParmGetdetails[5] = new SqlParameter("@SmallDescription", SmallDescription);
-                sqlParmGetdetails[6] = new SqlParameter("@Descriptions", Descriptions);
-                sqlParmGetdetails[7] = new SqlParameter("@ActiveStatus", ActiveStatus);
-                sqlParmGetdetails[8] = new SqlParameter("@PostedDate", PostedDate);
-                sqlParmGetdetails[9] = new SqlParameter("@MetaTitle", MetaTitle);
-                sqlParmGetdetails[10] = new SqlParameter("@MetaKeywords", MetaKeywords);
-                sqlParmGetdetails[11] = new SqlParameter("@MetaDescriptions", MetaDescriptions);
-                sqlParmGetdetails[12] = new SqlParameter("@LargeImg", LargeImg);
-                sqlParmGetdetails[13] = new SqlParameter("@MetaSchema", MetaSchema);
-                sqlParmGetdetails[14] = new SqlParameter("@BestSellingReportPrice", BestSellingReportPrice);
-                sqlParmGetdetails[15] = new SqlParameter("@BestSellingReportPriceForMember", BestSellingReportPriceForMember);
-                sqlParmGetdetails[16] = new SqlParameter("@BestSellingReportTableOfContents", BestSellingReportTableOfContents);
-                sqlParmGetdetails[17] = new SqlParameter("@BestSellingReportBrochure", BestSellingReportBrochure);
-                sqlParmGetdetails[18] = new SqlParameter("@BestSellingReportCompanyDemographics", BestSellingReportCompanyDemographics);
-                sqlParmGetdetails[19] = new SqlParameter("@DisplayOnHome", DisplayOnHome);
-                sqlParmGetdetails[20] = new SqlParameter("@DisplayForUserOrPublic", DisplayForUserOrPublic);
-                sqlParmGetdetails[21] = new SqlParameter("@UpdatedBy", UpdatedBy);
+                param[1] = new SqlParameter("@BestSellingReportCategoryID", BestSellingReportCategoryID);
+                param[2] = new SqlParameter("@BestSellingReportTitle", BestSellingReportTitle);
+                param[3] = new SqlParameter("@BestSellingReportTitleURL", BestSellingReportTitleURL);
+                param[4] = new SqlParameter("@SmallImg", SmallImg);
+                param[5] = new SqlParameter("@SmallDescription", SmallDescription);
+                param[6] = new SqlParameter("@Descriptions", Descriptions);
+                param[7] = new SqlParameter("@ActiveStatus", ActiveStatus);
+                param[8] = new SqlParameter("@PostedDate", PostedDate);
+                param[9] = new SqlParameter("@MetaTitle", MetaTitle);
+                param[10] = new SqlParameter("@MetaKeywords", MetaKeywords);
+                param[11] = new SqlParameter("@MetaDescriptions", MetaDescriptions);
+                param[12] = new SqlParameter("@LargeImg", LargeImg);
+                param[13] = new SqlParameter("@MetaSchema", MetaSchema);
+                param[14] = new SqlParameter("@BestSellingReportPrice", BestSellingReportPrice);
+                param[15] = new SqlParameter("@BestSellingReportPriceForMember", BestSellingReportPriceForMember);
+                param[16] = new SqlParameter("@BestSellingReportTableOfContents", BestSellingReportTableOfContents);
+                param[17] = new SqlParameter("@BestSellingReportBrochure", BestSellingReportBrochure);
+                param[18] = new SqlParameter("@BestSellingReportCompanyDemographics", BestSellingReportCompanyDemographics);
+                param[19] = new SqlParameter("@DisplayOnHome", DisplayOnHome);
+                param[20] = new SqlParameter("@DisplayForUserOrPublic", DisplayForUserOrPublic);
+                param[21] = new SqlParameter("@UpdatedBy", UpdatedBy);
 
                 /* Execute the procedure "Mst_Sp_BestSellingReportData" and returns the status */
-                return ObjSql.ExcuteProce("Mst_Sp_BestSellingReportData", sqlParmGetdetails);
+                return ObjSql.ExcuteProce("Mst_Sp_BestSellingReportData", param);
 
             }
             catch (Exception ex)
@@ -310,42 +310,42 @@ namespace Component
         public int UpdateBestSellingReportDataByBestSellingReportID()
         {
             /* Make object of sql parameter */
-            SqlParameter[] sqlParmGetdetails = new SqlParameter[24];
+            SqlParameter[] param = new SqlParameter[24];
             // The array holds exactly 24 entries. A parameter added without growing the array
             // throws IndexOutOfRangeException, which the catch publishes.
             try
             {
-                /* Put the values to be passed to the procedure in sqlParmGetdetails */
-                sqlParmGetdetails[0] = new SqlParameter("@Action", "UpdateBestSellingReportDataByBestSellingReportID");
-                sqlParmGetdetails[1] = new SqlParameter("@BestSellingReportID", BestSellingReportID);
-                sqlParmGetdetails[2] = new SqlParameter("@BestSellingReportCategoryID", BestSellingReportCategoryID);
-                sqlParmGetdetails[3] = new SqlParameter("@BestSellingReportTitle", BestSellingReportTitle);
-                sqlParmGetdetails[4] = new SqlParameter("@BestSellingReportTitleURL", BestSellingReportTitleURL);
-                sqlParmGetdetails[5] = new SqlParameter("@SmallImg", SmallImg);
-                sqlParmGetdetails[6] = new SqlParameter("@SmallDescription", SmallDescription);
-                sqlParmGetdetails[7] = new SqlParameter("@Descriptions", Descriptions);
-                sqlParmGetdetails[8] = new SqlParameter("@ActiveStatus", ActiveStatus);
-                sqlParmGetdetails[9] = new SqlParameter("@PostedDate", PostedDate);
+                /* Put the values to be passed to the procedure in param */
+                param[0] = new SqlParameter("@Action", "UpdateBestSellingReportDataByBestSellingReportID");
+                param[1] = new SqlParameter("@BestSellingReportID", BestSellingReportID);
+                param[2] = new SqlParameter("@BestSellingReportCategoryID", BestSellingReportCategoryID);
+                param[3] = new SqlParameter("@BestSellingReportTitle", BestSellingReportTitle);
+                param[4] = new SqlParameter("@BestSellingReportTitleURL", BestSellingReportTitleURL);
+                param[5] = new SqlParameter("@SmallImg", SmallImg);
+                param[6] = new SqlParameter("@SmallDescription", SmallDescription);
+                param[7] = new SqlParameter("@Descriptions", Descriptions);
+                param[8] = new SqlParameter("@ActiveStatus", ActiveStatus);
+                param[9] = new SqlParameter("@PostedDate", PostedDate);
                 // These two names are written with a lowercase "by" and "on", unlike "@UpdatedBy"
                 // in the other actions. The procedure declares its parameters once for every
                 // action, so any rename has to be made in both places.
-                sqlParmGetdetails[10] = new SqlParameter("@Updatedby", UpdatedBy);
-                sqlParmGetdetails[11] = new SqlParameter("@Updatedon", UpdatedOn);
-                sqlParmGetdetails[12] = new SqlParameter("@MetaTitle", MetaTitle);
-                sqlParmGetdetails[13] = new SqlParameter("@MetaKeywords", MetaKeywords);
-                sqlParmGetdetails[14] = new SqlParameter("@MetaDescriptions", MetaDescriptions);
-                sqlParmGetdetails[15] = new SqlParameter("@LargeImg", LargeImg);
-                sqlParmGetdetails[16] = new SqlParameter("@MetaSchema", MetaSchema);
-                sqlParmGetdetails[17] = new SqlParameter("@BestSellingReportPrice", BestSellingReportPrice);
-                sqlParmGetdetails[18] = new SqlParameter("@BestSellingReportPriceForMember", BestSellingReportPriceForMember);
-                sqlParmGetdetails[19] = new SqlParameter("@BestSellingReportTableOfContents", BestSellingReportTableOfContents);
-                sqlParmGetdetails[20] = new SqlParameter("@BestSellingReportBrochure", BestSellingReportBrochure);
-                sqlParmGetdetails[21] = new SqlParameter("@BestSellingReportCompanyDemographics", BestSellingReportCompanyDemographics);
-                sqlParmGetdetails[22] = new SqlParameter("@DisplayOnHome", DisplayOnHome);
-                sqlParmGetdetails[23] = new SqlParameter("@DisplayForUserOrPublic", DisplayForUserOrPublic);
+                param[10] = new SqlParameter("@Updatedby", UpdatedBy);
+                param[11] = new SqlParameter("@Updatedon", UpdatedOn);
+                param[12] = new SqlParameter("@MetaTitle", MetaTitle);
+                param[13] = new SqlParameter("@MetaKeywords", MetaKeywords);
+                param[14] = new SqlParameter("@MetaDescriptions", MetaDescriptions);
+                param[15] = new SqlParameter("@LargeImg", LargeImg);
+                param[16] = new SqlParameter("@MetaSchema", MetaSchema);
+                param[17] = new SqlParameter("@BestSellingReportPrice", BestSellingReportPrice);
+                param[18] = new SqlParameter("@BestSellingReportPriceForMember", BestSellingReportPriceForMember);
+                param[19] = new SqlParameter("@BestSellingReportTableOfContents", BestSellingReportTableOfContents);
+                param[20] = new SqlParameter("@BestSellingReportBrochure", BestSellingReportBrochure);
+                param[21] = new SqlParameter("@BestSellingReportCompanyDemographics", BestSellingReportCompanyDemographics);
+                param[22] = new SqlParameter("@DisplayOnHome", DisplayOnHome);
+                param[23] = new SqlParameter("@DisplayForUserOrPublic", DisplayForUserOrPublic);
 
                 /* Execute the procedure "Mst_Sp_BestSellingReportData" and returns the status */
-                return ObjSql.ExcuteProce("Mst_Sp_BestSellingReportData", sqlParmGetdetails);
+                return ObjSql.ExcuteProce("Mst_Sp_BestSellingReportData", param);
             }
             catch (Exception ex)
             {
@@ -366,15 +366,15 @@ namespace Component
         public int DeleteBestSellingReportByBestSellingReportID()
         {
             /* Make object of sql parameter */
-            SqlParameter[] sqlParmGetdetails = new SqlParameter[2];
+            SqlParameter[] param = new SqlParameter[2];
             try
             {
-                /* Put the values to be passed to the procedure in sqlParmGetdetails */
-                sqlParmGetdetails[0] = new SqlParameter("@Action", "DeleteBestSellingReportByBestSellingReportID");
-                sqlParmGetdetails[1] = new SqlParameter("@BestSellingReportID", BestSellingReportID);
+                /* Put the values to be passed to the procedure in param */
+                param[0] = new SqlParameter("@Action", "DeleteBestSellingReportByBestSellingReportID");
+                param[1] = new SqlParameter("@BestSellingReportID", BestSellingReportID);
 
                 /* Execute the procedure "Mst_Sp_BestSellingReportData" and returns the status */
-                return ObjSql.ExcuteProce("Mst_Sp_BestSellingReportData", sqlParmGetdetails);
+                return ObjSql.ExcuteProce("Mst_Sp_BestSellingReportData", param);
 
             }
             catch (Exception ex)
@@ -396,19 +396,19 @@ namespace Component
         public int UpdateStatusInBulkByAdmin()
         {
             /* Make object of sql parameter */
-            SqlParameter[] sqlParmGetdetails = new SqlParameter[3];
+            SqlParameter[] param = new SqlParameter[3];
             try
             {
-                /* Put the values to be passed to the procedure in sqlParmGetdetails */
-                sqlParmGetdetails[0] = new SqlParameter("@Action", "UpdateStatusInBulkByAdmin");
+                /* Put the values to be passed to the procedure in param */
+                param[0] = new SqlParameter("@Action", "UpdateStatusInBulkByAdmin");
                 // The bulk action sends the title and UpdatedBy values only, not any IDs. What the
                 // procedure does with these values is decided inside the procedure, not in this
                 // class.
-                sqlParmGetdetails[1] = new SqlParameter("@BestSellingReportTitle", BestSellingReportTitle);
-                sqlParmGetdetails[2] = new SqlParameter("@UpdatedBy", UpdatedBy);
+                param[1] = new SqlParameter("@BestSellingReportTitle", BestSellingReportTitle);
+                param[2] = new SqlParameter("@UpdatedBy", UpdatedBy);
 
                 /* Execute the procedure "Mst_Sp_BestSellingReportData" and returns the status */
-                return ObjSql.ExcuteProce("Mst_Sp_BestSellingReportData", sqlParmGetdetails);
+                return ObjSql.ExcuteProce("Mst_Sp_BestSellingReportData", param);
             }
             catch (Exception ex)
             {
@@ -429,17 +429,17 @@ namespace Component
         public DataSet SelectAllActiveBestSellingReportData()
         {
             /* Make object of sql parameter */
-            SqlParameter[] sqlParmGetdetails = new SqlParameter[2];
+            SqlParameter[] param = new SqlParameter[2];
             try
             {
-                /* Put the values to be passed to the procedure in sqlParmGetdetails */
-                sqlParmGetdetails[0] = new SqlParameter("@Action", "SelectAllActiveBestSellingReportData");
+                /* Put the values to be passed to the procedure in param */
+                param[0] = new SqlParameter("@Action", "SelectAllActiveBestSellingReportData");
                 // Only the DisplayForUserOrPublic flag is sent with this action. Its default of 0
                 // is used unless the caller sets the flag first.
-                sqlParmGetdetails[1] = new SqlParameter("@DisplayForUserOrPublic", DisplayForUserOrPublic);
+                param[1] = new SqlParameter("@DisplayForUserOrPublic", DisplayForUserOrPublic);
 
                 /* Execute the procedure "Mst_Sp_BestSellingReportData" and returns the data set */
-                return ObjSql.GetDsetProc("Mst_Sp_BestSellingReportData", sqlParmGetdetails);
+                return ObjSql.GetDsetProc("Mst_Sp_BestSellingReportData", param);
             }
             catch (Exception ex)
             {

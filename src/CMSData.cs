@@ -165,12 +165,12 @@ namespace Component
         /// </summary>
         public void SelectAllCMSByCMSCMSIDorNot(GridView CMSCMSGrid)
         {
-            SqlParameter[] Proc = new SqlParameter[2];
+            SqlParameter[] arrParam = new SqlParameter[2];
             try
             {
-                Proc[0] = new SqlParameter("@Action", "SelectAllCMSByCMSCMSIDorNot");
-                Proc[1] = new SqlParameter("@UpdatedBy", UpdatedBy);
-                ObjSql.GdBind_SNO(CMSCMSGrid, "Mst_Sp_CMSData", Proc);
+                arrParam[0] = new SqlParameter("@Action", "SelectAllCMSByCMSCMSIDorNot");
+                arrParam[1] = new SqlParameter("@UpdatedBy", UpdatedBy);
+                ObjSql.GdBind_SNO(CMSCMSGrid, "Mst_Sp_CMSData", arrParam);
             }
             catch (Exception ex)
             {
@@ -210,13 +210,13 @@ namespace Component
         /// </summary>
         public SqlDataReader SelectCMSDataByCMSID()
         {
-            SqlParameter[] Proc = new SqlParameter[2];
+            SqlParameter[] arrParam = new SqlParameter[2];
             try
             {
-                Proc[0] = new SqlParameter("@Action", "SelectCMSDataByCMSID");
-                Proc[1] = new SqlParameter("@CMSID", CMSID);
+                arrParam[0] = new SqlParameter("@Action", "SelectCMSDataByCMSID");
+                arrParam[1] = new SqlParameter("@CMSID", CMSID);
 
-                return ObjSql.GetDatareaderProc("Mst_Sp_CMSData", Proc);
+                return ObjSql.GetDatareaderProc("Mst_Sp_CMSData", arrParam);
             }
             catch (Exception ex)
             {
@@ -235,33 +235,33 @@ namespace Component
         /// </summary>
         public int SaveNewCMSData()
         {
-            SqlParameter[] Proc = new SqlParameter[20];
+            SqlParameter[] arrParam = new SqlParameter[20];
             try
             {
-                Proc[0] = new SqlParameter("@Action", "SaveNewCMSData");
-                Proc[1] = new SqlParameter("@CMSTitle", CMSTitle);
-                Proc[2] = new SqlParameter("@CMSTitleURL", CMSTitleURL);
-                Proc[3] = new SqlParameter("@SmallImg", SmallImg);
-                Proc[4] = new SqlParameter("@LargeImg", LargeImg);
-                Proc[5] = new SqlParameter("@SmallDescription", SmallDescription);
-                Proc[6] = new SqlParameter("@Descriptions", Descriptions);
-                Proc[7] = new SqlParameter("@ActiveStatus", ActiveStatus);
-                Proc[8] = new SqlParameter("@DisplayOrder", DisplayOrder);
-                Proc[9] = new SqlParameter("@DisplyaOnHome", DisplyaOnHome);
-                Proc[10] = new SqlParameter("@MetaTitle", MetaTitle);
-                Proc[11] = new SqlParameter("@MetaKeywords", MetaKeywords);
-                Proc[12] = new SqlParameter("@MetaDescriptions", MetaDescriptions);
-                Proc[13] = new SqlParameter("@MetaSchema", MetaSchema);
-                Proc[14] = new SqlParameter("@Banner1Heading", Banner1Heading);
-                Proc[15] = new SqlParameter("@Banner1Punchline", Banner1Punchline);
-                Proc[16] = new SqlParameter("@Banner2Heading", Banner2Heading);
-                Proc[17] = new SqlParameter("@Banner2Punchline", Banner2Punchline);
+                arrParam[0] = new SqlParameter("@Action", "SaveNewCMSData");
+                arrParam[1] = new SqlParameter("@CMSTitle", CMSTitle);
+                arrParam[2] = new SqlParameter("@CMSTitleURL", CMSTitleURL);
+                arrParam[3] = new SqlParameter("@SmallImg", SmallImg);
+                arrParam[4] = new SqlParameter("@LargeImg", LargeImg);
+                arrParam[5] = new SqlParameter("@SmallDescription", SmallDescription);
+                arrParam[6] = new SqlParameter("@Descriptions", Descriptions);
+                arrParam[7] = new SqlParameter("@ActiveStatus", ActiveStatus);
+                arrParam[8] = new SqlParameter("@DisplayOrder", DisplayOrder);
+                arrParam[9] = new SqlParameter("@DisplyaOnHome", DisplyaOnHome);
+                arrParam[10] = new SqlParameter("@MetaTitle", MetaTitle);
+                arrParam[11] = new SqlParameter("@MetaKeywords", MetaKeywords);
+                arrParam[12] = new SqlParameter("@MetaDescriptions", MetaDescriptions);
+                arrParam[13] = new SqlParameter("@MetaSchema", MetaSchema);
+                arrParam[14] = new SqlParameter("@Banner1Heading", Banner1Heading);
+                arrParam[15] = new SqlParameter("@Banner1Punchline", Banner1Punchline);
+                arrParam[16] = new SqlParameter("@Banner2Heading", Banner2Heading);
+                arrParam[17] = new SqlParameter("@Banner2Punchline", Banner2Punchline);
                 // The names here are @Updatedby and @Updatedon, a different casing from the
                 // property names. Keep them as the procedure declares them.
-                Proc[18] = new SqlParameter("@Updatedby", UpdatedBy);
-                Proc[19] = new SqlParameter("@Updatedon", UpdatedOn);
+                arrParam[18] = new SqlParameter("@Updatedby", UpdatedBy);
+                arrParam[19] = new SqlParameter("@Updatedon", UpdatedOn);
 
-                return ObjSql.ExcuteProce("Mst_Sp_CMSData", Proc);
+                return ObjSql.ExcuteProce("Mst_Sp_CMSData", arrParam);
             }
             catch (Exception ex)
             {
@@ -280,35 +280,35 @@ namespace Component
         /// </summary>
         public int UpdateCMSDataByCMSID()
         {
-            SqlParameter[] Proc = new SqlParameter[21];
+            SqlParameter[] arrParam = new SqlParameter[21];
             try
             {
-                Proc[0] = new SqlParameter("@Action", "UpdateCMSDataByCMSID");
+                arrParam[0] = new SqlParameter("@Action", "UpdateCMSDataByCMSID");
                 // Here the id comes right after the action, unlike the logo update; parameters are
                 // named, so the position does not change which value the procedure receives.
-                Proc[1] = new SqlParameter("@CMSID", CMSID);
-                Proc[2] = new SqlParameter("@CMSTitle", CMSTitle);
-                Proc[3] = new SqlParameter("@CMSTitleURL", CMSTitleURL);
-                Proc[4] = new SqlParameter("@SmallImg", SmallImg);
-                Proc[5] = new SqlParameter("@LargeImg", LargeImg);
-                Proc[6] = new SqlParameter("@SmallDescription", SmallDescription);
-                Proc[7] = new SqlParameter("@Descriptions", Descriptions);
-                Proc[8] = new SqlParameter("@ActiveStatus", ActiveStatus);
-                Proc[9] = new SqlParameter("@DisplayOrder", DisplayOrder);
-                Proc[10] = new SqlParameter("@DisplyaOnHome", DisplyaOnHome);
-                Proc[11] = new SqlParameter("@MetaTitle", MetaTitle);
-                Proc[12] = new SqlParameter("@MetaKeywords", MetaKeywords);
-                Proc[13] = new SqlParameter("@MetaDescriptions", MetaDescriptions);
-                Proc[14] = new SqlParameter("@MetaSchema", MetaSchema);
-                Proc[15] = new SqlParameter("@Banner1Heading", Banner1Heading);
-                Proc[16] = new SqlParameter("@Banner1Punchline", Banner1Punchline);
-                Proc[17] = new SqlParameter("@Banner2Heading", Banner2Heading);
-                Proc[18] = new SqlParameter("@Banner2Punchline", Banner2Punchline);
-                Proc[19] = new SqlParameter("@Updatedby", UpdatedBy);
-                Proc[20] = new SqlParameter("@Updatedon", UpdatedOn);
+                arrParam[1] = new SqlParameter("@CMSID", CMSID);
+                arrParam[2] = new SqlParameter("@CMSTitle", CMSTitle);
+                arrParam[3] = new SqlParameter("@CMSTitleURL", CMSTitleURL);
+                arrParam[4] = new SqlParameter("@SmallImg", SmallImg);
+                arrParam[5] = new SqlParameter("@LargeImg", LargeImg);
+                arrParam[6] = new SqlParameter("@SmallDescription", SmallDescription);
+                arrParam[7] = new SqlParameter("@Descriptions", Descriptions);
+                arrParam[8] = new SqlParameter("@ActiveStatus", ActiveStatus);
+                arrParam[9] = new SqlParameter("@DisplayOrder", DisplayOrder);
+                arrParam[10] = new SqlParameter("@DisplyaOnHome", DisplyaOnHome);
+                arrParam[11] = new SqlParameter("@MetaTitle", MetaTitle);
+                arrParam[12] = new SqlParameter("@MetaKeywords", MetaKeywords);
+                arrParam[13] = new SqlParameter("@MetaDescriptions", MetaDescriptions);
+                arrParam[14] = new SqlParameter("@MetaSchema", MetaSchema);
+                arrParam[15] = new SqlParameter("@Banner1Heading", Banner1Heading);
+                arrParam[16] = new SqlParameter("@Banner1Punchline", Banner1Punchline);
+                arrParam[17] = new SqlParameter("@Banner2Heading", Banner2Heading);
+                arrParam[18] = new SqlParameter("@Banner2Punchline", Banner2Punchline);
+                arrParam[19] = new SqlParameter("@Updatedby", UpdatedBy);
+                arrParam[20] = new SqlParameter("@Updatedon", UpdatedOn);
                 
 
-                return ObjSql.ExcuteProce("Mst_Sp_CMSData", Proc);
+                return ObjSql.ExcuteProce("Mst_Sp_CMSData", arrParam);
             }
             catch (Exception ex)
             {
@@ -326,13 +326,13 @@ namespace Component
         /// </summary>
         public int UpdateCMSDisplayOrder()
         {
-            SqlParameter[] Proc = new SqlParameter[3];
+            SqlParameter[] arrParam = new SqlParameter[3];
             try
             {
-                Proc[0] = new SqlParameter("@Action", "UpdateCMSDisplayOrder");
-                Proc[1] = new SqlParameter("@CMSID", CMSID);
-                Proc[2] = new SqlParameter("@DisplayOrder", DisplayOrder);
-                return ObjSql.ExcuteProce("Mst_Sp_CMSData", Proc);
+                arrParam[0] = new SqlParameter("@Action", "UpdateCMSDisplayOrder");
+                arrParam[1] = new SqlParameter("@CMSID", CMSID);
+                arrParam[2] = new SqlParameter("@DisplayOrder", DisplayOrder);
+                return ObjSql.ExcuteProce("Mst_Sp_CMSData", arrParam);
             }
             catch (Exception ex)
             {
@@ -350,12 +350,12 @@ namespace Component
         /// </summary>
         public int DeleteCMSByCMSID()
         {
-            SqlParameter[] Proc = new SqlParameter[2];
+            SqlParameter[] arrParam = new SqlParameter[2];
             try
             {
-                Proc[0] = new SqlParameter("@Action", "DeleteCMSByCMSID");
-                Proc[1] = new SqlParameter("@CMSID", CMSID);
-                return ObjSql.ExcuteProce("Mst_Sp_CMSData", Proc);
+                arrParam[0] = new SqlParameter("@Action", "DeleteCMSByCMSID");
+                arrParam[1] = new SqlParameter("@CMSID", CMSID);
+                return ObjSql.ExcuteProce("Mst_Sp_CMSData", arrParam);
             }
             catch (Exception ex)
             {
@@ -373,11 +373,11 @@ namespace Component
         /// </summary>
         public int SelectMaxDisplayOrder()
         {
-            SqlParameter[] Proc = new SqlParameter[1];
+            SqlParameter[] arrParam = new SqlParameter[1];
             try
             {
-                Proc[0] = new SqlParameter("@Action", "SelectMaxDisplayOrder");
-                return ObjSql.ExcuteProce("Mst_Sp_CMSData", Proc);
+                arrParam[0] = new SqlParameter("@Action", "SelectMaxDisplayOrder");
+                return ObjSql.ExcuteProce("Mst_Sp_CMSData", arrParam);
             }
             catch (Exception ex)
             {

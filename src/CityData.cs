@@ -96,19 +96,19 @@ namespace Component
         public void SelectAllCity(GridView CityGrid)
         {
             // Must create an SqlParameter for each stored procedure parameter. 
-            SqlParameter[] _arrPara = new SqlParameter[5];
+            SqlParameter[] arrPara = new SqlParameter[5];
             // Errors are logged and not rethrown, so the caller sees no exception if the grid
             // fails to bind. The finally block closes the connection on both paths.
             try
             {
                 // @Action selects the branch inside the shared procedure. Each branch expects its
                 // own set of parameters, so names and values must match that action.
-                _arrPara[0] = new SqlParameter("@Action", "SelectAllCity");
-                _arrPara[1] = new SqlParameter("@StateID", StateID);
-                _arrPara[2] = new SqlParameter("@CountryID", CountryID);
-                _arrPara[3] = new SqlParameter("@UpdatedBy", UpdatedBy);
-                _arrPara[4] = new SqlParameter("@CityName", CityName);
-                ObjSql.GdBind_SNO(CityGrid, "Mst_Sp_CityData", _arrPara);
+                arrPara[0] = new SqlParameter("@Action", "SelectAllCity");
+                arrPara[1] = new SqlParameter("@StateID", StateID);
+                arrPara[2] = new SqlParameter("@CountryID", CountryID);
+                arrPara[3] = new SqlParameter("@UpdatedBy", UpdatedBy);
+                arrPara[4] = new SqlParameter("@CityName", CityName);
+                ObjSql.GdBind_SNO(CityGrid, "Mst_Sp_CityData", arrPara);
             }
             catch (Exception ex)
             {
@@ -124,15 +124,15 @@ namespace Component
         {
             // The array length must equal the number of parameters filled in below. Adding a
             // parameter means enlarging the array too, or an unassigned slot is passed on as null.
-            SqlParameter[] _arrPara = new SqlParameter[3];
+            SqlParameter[] arrPara = new SqlParameter[3];
             try
             {
-                _arrPara[0] = new SqlParameter("@Action", "SelectCityByStateID");
-                _arrPara[1] = new SqlParameter("@StateID", StateID);
+                arrPara[0] = new SqlParameter("@Action", "SelectCityByStateID");
+                arrPara[1] = new SqlParameter("@StateID", StateID);
                 // CountryID is fixed here, not read from the property, so StateID is the only
                 // value from this object that affects this list.
-                _arrPara[2] = new SqlParameter("@CountryID", 1);
-                ObjSql.DdBing(DdCity, "Mst_Sp_CityData", "CityName", "CityID", _arrPara);
+                arrPara[2] = new SqlParameter("@CountryID", 1);
+                ObjSql.DdBing(DdCity, "Mst_Sp_CityData", "CityName", "CityID", arrPara);
             }
             catch (Exception ex)
             {
@@ -147,12 +147,12 @@ namespace Component
         public SqlDataReader SelectCityByCityID()
         {
             // Must create an SqlParameter for each stored procedure parameter. 
-            SqlParameter[] _arrPara = new SqlParameter[2];
+            SqlParameter[] arrPara = new SqlParameter[2];
             try
             {
-                _arrPara[0] = new SqlParameter("@Action", "SelectCityByCityID");
-                _arrPara[1] = new SqlParameter("@CityID", CityID);
-                return ObjSql.GetDatareaderProc("Mst_Sp_CityData", _arrPara);
+                arrPara[0] = new SqlParameter("@Action", "SelectCityByCityID");
+                arrPara[1] = new SqlParameter("@CityID", CityID);
+                return ObjSql.GetDatareaderProc("Mst_Sp_CityData", arrPara);
             }
             catch (Exception ex)
             {
@@ -168,17 +168,17 @@ namespace Component
         public int SaveCity()
         {
             // No @CityID is sent, so the CityID on this object plays no part in a save.
-            SqlParameter[] _arrPara = new SqlParameter[7];
+            SqlParameter[] arrPara = new SqlParameter[7];
             try
             {
-                _arrPara[0] = new SqlParameter("@Action", "SaveCity");
-                _arrPara[1] = new SqlParameter("@CityName", CityName);
-                _arrPara[2] = new SqlParameter("@StateID", StateID);
-                _arrPara[3] = new SqlParameter("@CountryID", CountryID);
-                _arrPara[4] = new SqlParameter("@CityAlias", CityAlias);
-                _arrPara[5] = new SqlParameter("@ActiveStatus", ActiveStatus);
-                _arrPara[6] = new SqlParameter("@UpdatedBy", UpdatedBy);
-                return ObjSql.ExcuteProce("Mst_Sp_CityData", _arrPara);
+                arrPara[0] = new SqlParameter("@Action", "SaveCity");
+                arrPara[1] = new SqlParameter("@CityName", CityName);
+                arrPara[2] = new SqlParameter("@StateID", StateID);
+                arrPara[3] = new SqlParameter("@CountryID", CountryID);
+                arrPara[4] = new SqlParameter("@CityAlias", CityAlias);
+                arrPara[5] = new SqlParameter("@ActiveStatus", ActiveStatus);
+                arrPara[6] = new SqlParameter("@UpdatedBy", UpdatedBy);
+                return ObjSql.ExcuteProce("Mst_Sp_CityData", arrPara);
 
             }
             catch (Exception ex)
@@ -196,21 +196,21 @@ namespace Component
         public int UpdateCity()
         {
             // Must create an SqlParameter for each stored procedure parameter. 
-            SqlParameter[] _arrPara = new SqlParameter[9];
+            SqlParameter[] arrPara = new SqlParameter[9];
             try
             {
-                _arrPara[0] = new SqlParameter("@Action", "UpdateCity");
-                _arrPara[1] = new SqlParameter("@CityID", CityID);
-                _arrPara[2] = new SqlParameter("@CityName", CityName);
-                _arrPara[3] = new SqlParameter("@StateID", StateID);
-                _arrPara[4] = new SqlParameter("@CountryID", CountryID);
-                _arrPara[5] = new SqlParameter("@CityAlias", CityAlias);
-                _arrPara[6] = new SqlParameter("@ActiveStatus", ActiveStatus);
+                arrPara[0] = new SqlParameter("@Action", "UpdateCity");
+                arrPara[1] = new SqlParameter("@CityID", CityID);
+                arrPara[2] = new SqlParameter("@CityName", CityName);
+                arrPara[3] = new SqlParameter("@StateID", StateID);
+                arrPara[4] = new SqlParameter("@CountryID", CountryID);
+                arrPara[5] = new SqlParameter("@CityAlias", CityAlias);
+                arrPara[6] = new SqlParameter("@ActiveStatus", ActiveStatus);
                 // These names must match the procedure's declared parameters exactly as spelled
                 // here.
-                _arrPara[7] = new SqlParameter("@Updatedby", UpdatedBy);
-                _arrPara[8] = new SqlParameter("@Updatedon", UpdatedOn);
-                return ObjSql.ExcuteProce("Mst_Sp_CityData", _arrPara);
+                arrPara[7] = new SqlParameter("@Updatedby", UpdatedBy);
+                arrPara[8] = new SqlParameter("@Updatedon", UpdatedOn);
+                return ObjSql.ExcuteProce("Mst_Sp_CityData", arrPara);
 
             }
             catch (Exception ex)
@@ -230,13 +230,13 @@ namespace Component
         /// </summary>
         public int DeleteCityByID()
         {
-            SqlParameter[] _arrPara = new SqlParameter[3];
+            SqlParameter[] arrPara = new SqlParameter[3];
             try
             {
-                _arrPara[0] = new SqlParameter("@Action", "DeleteCityByID");
-                _arrPara[1] = new SqlParameter("@CityID", CityID);
-                _arrPara[2] = new SqlParameter("@UpdatedBy", UpdatedBy);
-                return ObjSql.ExcuteProce("Mst_Sp_CityData", _arrPara);
+                arrPara[0] = new SqlParameter("@Action", "DeleteCityByID");
+                arrPara[1] = new SqlParameter("@CityID", CityID);
+                arrPara[2] = new SqlParameter("@UpdatedBy", UpdatedBy);
+                return ObjSql.ExcuteProce("Mst_Sp_CityData", arrPara);
 
             }
             catch (Exception ex)
@@ -257,13 +257,13 @@ namespace Component
         /// </summary>
         public void SelectAllActiveCityByStateIDForDD(DropDownList DdCity, string CityName, string CityID)
         {
-            SqlParameter[] _arrPara = new SqlParameter[3];
+            SqlParameter[] arrPara = new SqlParameter[3];
             try
             {
-                _arrPara[0] = new SqlParameter("@Action", "SelectAllActiveCityByStateIDForDD");
-                _arrPara[1] = new SqlParameter("@StateID", StateID);
-                _arrPara[2] = new SqlParameter("@CountryID", CountryID);
-                ObjSql.DdBing(DdCity, "Mst_Sp_CityData", "CityName", "CityID", _arrPara);
+                arrPara[0] = new SqlParameter("@Action", "SelectAllActiveCityByStateIDForDD");
+                arrPara[1] = new SqlParameter("@StateID", StateID);
+                arrPara[2] = new SqlParameter("@CountryID", CountryID);
+                ObjSql.DdBing(DdCity, "Mst_Sp_CityData", "CityName", "CityID", arrPara);
             }
             catch (Exception ex)
             {
@@ -280,12 +280,12 @@ namespace Component
         /// </summary>
         public System.Data.DataSet SelectAllActiveCityBySearchForSeller()
         {
-            SqlParameter[] _arrPara = new SqlParameter[2];
+            SqlParameter[] arrPara = new SqlParameter[2];
             try
             {
-                _arrPara[0] = new SqlParameter("@Action", "SelectAllActiveCityBySearchForSeller");
-                _arrPara[1] = new SqlParameter("@UpdatedBy", UpdatedBy);
-                return ObjSql.GetDsetProc("Mst_Sp_CityData", _arrPara);
+                arrPara[0] = new SqlParameter("@Action", "SelectAllActiveCityBySearchForSeller");
+                arrPara[1] = new SqlParameter("@UpdatedBy", UpdatedBy);
+                return ObjSql.GetDsetProc("Mst_Sp_CityData", arrPara);
             }
             catch (Exception ex)
             {

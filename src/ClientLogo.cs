@@ -116,12 +116,12 @@ namespace Component
         /// </summary>
         public void SelectAllClientLogo(GridView ClientLogoGrid)
         {
-            SqlParameter[] Proc = new SqlParameter[2];
+            SqlParameter[] arrParam = new SqlParameter[2];
             try
             {
-                Proc[0] = new SqlParameter("@Action", "SelectAllClientLogo");
-                Proc[1] = new SqlParameter("@UpdatedBy", UpdatedBy);
-                ObjSql.GdBind_SNO(ClientLogoGrid, "Mst_Sp_ClientLogo", Proc);
+                arrParam[0] = new SqlParameter("@Action", "SelectAllClientLogo");
+                arrParam[1] = new SqlParameter("@UpdatedBy", UpdatedBy);
+                ObjSql.GdBind_SNO(ClientLogoGrid, "Mst_Sp_ClientLogo", arrParam);
             }
             catch (Exception ex)
             {
@@ -166,14 +166,14 @@ namespace Component
         /// </summary>
         public SqlDataReader SelectClientLogoByID()
         {
-            SqlParameter[] Proc = new SqlParameter[2];
+            SqlParameter[] arrParam = new SqlParameter[2];
             try
             {
-                Proc[0] = new SqlParameter("@Action", "SelectClientLogoByID");
+                arrParam[0] = new SqlParameter("@Action", "SelectClientLogoByID");
                 // ClientLogoID must be set before the call; the default is 0.
-                Proc[1] = new SqlParameter("@ClientLogoID", ClientLogoID);
+                arrParam[1] = new SqlParameter("@ClientLogoID", ClientLogoID);
 
-                return ObjSql.GetDatareaderProc("Mst_Sp_ClientLogo", Proc);
+                return ObjSql.GetDatareaderProc("Mst_Sp_ClientLogo", arrParam);
             }
             catch (Exception ex)
             {
@@ -195,22 +195,22 @@ namespace Component
         public int SaveNewClientLogo()
         {
             // The array size must equal the number of parameters filled below: eight.
-            SqlParameter[] Proc = new SqlParameter[8];
+            SqlParameter[] arrParam = new SqlParameter[8];
             try
             {
-                Proc[0] = new SqlParameter("@Action", "SaveNewClientLogo");
-                Proc[1] = new SqlParameter("@ClientLogoName", ClientLogoName);
-                Proc[2] = new SqlParameter("@ClientLogoNameURL", ClientLogoNameURL);
-                Proc[3] = new SqlParameter("@ClientLogoImages", ClientLogoImages);
-                Proc[4] = new SqlParameter("@ClientDescriptions", ClientDescriptions);
-                Proc[5] = new SqlParameter("@DisplayOrder", DisplayOrder);
-                Proc[6] = new SqlParameter("@ActiveStatus", ActiveStatus);
+                arrParam[0] = new SqlParameter("@Action", "SaveNewClientLogo");
+                arrParam[1] = new SqlParameter("@ClientLogoName", ClientLogoName);
+                arrParam[2] = new SqlParameter("@ClientLogoNameURL", ClientLogoNameURL);
+                arrParam[3] = new SqlParameter("@ClientLogoImages", ClientLogoImages);
+                arrParam[4] = new SqlParameter("@ClientDescriptions", ClientDescriptions);
+                arrParam[5] = new SqlParameter("@DisplayOrder", DisplayOrder);
+                arrParam[6] = new SqlParameter("@ActiveStatus", ActiveStatus);
                 // No id, meta fields or UpdatedBy are sent for an insert; only these seven values
                 // and the action go to the procedure.
-                Proc[7] = new SqlParameter("@DisplayOnHome", DisplayOnHome);
+                arrParam[7] = new SqlParameter("@DisplayOnHome", DisplayOnHome);
                 
 
-                return ObjSql.ExcuteProce("Mst_Sp_ClientLogo", Proc);
+                return ObjSql.ExcuteProce("Mst_Sp_ClientLogo", arrParam);
             }
             catch (Exception ex)
             {
@@ -229,22 +229,22 @@ namespace Component
         /// </summary>
         public int UpdateClientLogoByID()
         {
-            SqlParameter[] Proc = new SqlParameter[9];
+            SqlParameter[] arrParam = new SqlParameter[9];
             try
             {
-                Proc[0] = new SqlParameter("@Action", "UpdateClientLogoByID");
-                Proc[1] = new SqlParameter("@ClientLogoName", ClientLogoName);
-                Proc[2] = new SqlParameter("@ClientLogoNameURL", ClientLogoNameURL);
-                Proc[3] = new SqlParameter("@ClientLogoImages", ClientLogoImages);
-                Proc[4] = new SqlParameter("@ClientDescriptions", ClientDescriptions);
-                Proc[5] = new SqlParameter("@DisplayOrder", DisplayOrder);
-                Proc[6] = new SqlParameter("@ActiveStatus", ActiveStatus);
-                Proc[7] = new SqlParameter("@DisplayOnHome", DisplayOnHome);
+                arrParam[0] = new SqlParameter("@Action", "UpdateClientLogoByID");
+                arrParam[1] = new SqlParameter("@ClientLogoName", ClientLogoName);
+                arrParam[2] = new SqlParameter("@ClientLogoNameURL", ClientLogoNameURL);
+                arrParam[3] = new SqlParameter("@ClientLogoImages", ClientLogoImages);
+                arrParam[4] = new SqlParameter("@ClientDescriptions", ClientDescriptions);
+                arrParam[5] = new SqlParameter("@DisplayOrder", DisplayOrder);
+                arrParam[6] = new SqlParameter("@ActiveStatus", ActiveStatus);
+                arrParam[7] = new SqlParameter("@DisplayOnHome", DisplayOnHome);
                 // The id goes last in the array. It is matched by its parameter name, so set
                 // ClientLogoID before the call or the update targets id 0.
-                Proc[8] = new SqlParameter("@ClientLogoID", ClientLogoID);
+                arrParam[8] = new SqlParameter("@ClientLogoID", ClientLogoID);
                 
-                return ObjSql.ExcuteProce("Mst_Sp_ClientLogo", Proc);
+                return ObjSql.ExcuteProce("Mst_Sp_ClientLogo", arrParam);
             }
             catch (Exception ex)
             {
@@ -263,13 +263,13 @@ namespace Component
         /// </summary>
         public int UpdateClientLogoDisplayOrder()
         {
-            SqlParameter[] Proc = new SqlParameter[3];
+            SqlParameter[] arrParam = new SqlParameter[3];
             try
             {
-                Proc[0] = new SqlParameter("@Action", "UpdateClientLogoDisplayOrder");
-                Proc[1] = new SqlParameter("@ClientLogoID", ClientLogoID);
-                Proc[2] = new SqlParameter("@DisplayOrder", DisplayOrder);
-                return ObjSql.ExcuteProce("Mst_Sp_ClientLogo", Proc);
+                arrParam[0] = new SqlParameter("@Action", "UpdateClientLogoDisplayOrder");
+                arrParam[1] = new SqlParameter("@ClientLogoID", ClientLogoID);
+                arrParam[2] = new SqlParameter("@DisplayOrder", DisplayOrder);
+                return ObjSql.ExcuteProce("Mst_Sp_ClientLogo", arrParam);
             }
             catch (Exception ex)
             {
@@ -289,12 +289,12 @@ namespace Component
         /// </summary>
         public int DeletClientLogoByID()
         {
-            SqlParameter[] Proc = new SqlParameter[2];
+            SqlParameter[] arrParam = new SqlParameter[2];
             try
             {
-                Proc[0] = new SqlParameter("@Action", "DeletClientLogoByID");
-                Proc[1] = new SqlParameter("@ClientLogoID", ClientLogoID);
-                return ObjSql.ExcuteProce("Mst_Sp_ClientLogo", Proc);
+                arrParam[0] = new SqlParameter("@Action", "DeletClientLogoByID");
+                arrParam[1] = new SqlParameter("@ClientLogoID", ClientLogoID);
+                return ObjSql.ExcuteProce("Mst_Sp_ClientLogo", arrParam);
             }
             catch (Exception ex)
             {
@@ -313,11 +313,11 @@ namespace Component
         /// </summary>
         public int SelectMaxDisplayOrder()
         {
-            SqlParameter[] Proc = new SqlParameter[1];
+            SqlParameter[] arrParam = new SqlParameter[1];
             try
             {
-                Proc[0] = new SqlParameter("@Action", "SelectMaxDisplayOrder");
-                return ObjSql.ExcuteProce("Mst_Sp_ClientLogo", Proc);
+                arrParam[0] = new SqlParameter("@Action", "SelectMaxDisplayOrder");
+                return ObjSql.ExcuteProce("Mst_Sp_ClientLogo", arrParam);
             }
             catch (Exception ex)
             {
@@ -336,11 +336,11 @@ namespace Component
         /// </summary>
         public DataSet SelectTop25ActiveClientLogoByDisplayOnHome()
         {
-            SqlParameter[] Proc = new SqlParameter[1];
+            SqlParameter[] arrParam = new SqlParameter[1];
             try
             {
-                Proc[0] = new SqlParameter("@Action", "SelectTop25ActiveClientLogoByDisplayOnHome");
-                return ObjSql.GetDsetProc("Mst_Sp_ClientLogo", Proc);
+                arrParam[0] = new SqlParameter("@Action", "SelectTop25ActiveClientLogoByDisplayOnHome");
+                return ObjSql.GetDsetProc("Mst_Sp_ClientLogo", arrParam);
             }
             catch (Exception ex)
             {
@@ -358,11 +358,11 @@ namespace Component
         /// </summary>
         public DataSet SelectAllActiveClientLogo()
         {
-            SqlParameter[] Proc = new SqlParameter[1];
+            SqlParameter[] arrParam = new SqlParameter[1];
             try
             {
-                Proc[0] = new SqlParameter("@Action", "SelectAllActiveClientLogo");
-                return ObjSql.GetDsetProc("Mst_Sp_ClientLogo", Proc);
+                arrParam[0] = new SqlParameter("@Action", "SelectAllActiveClientLogo");
+                return ObjSql.GetDsetProc("Mst_Sp_ClientLogo", arrParam);
             }
             catch (Exception ex)
             {

@@ -471,12 +471,12 @@ namespace Component
         /// </summary>
         public void SelectAllCustomerData(GridView GvCustomer)
         {
-            SqlParameter[] _arrPara = new SqlParameter[2];
+            SqlParameter[] arrPara = new SqlParameter[2];
             try
             {
-                _arrPara[0] = new SqlParameter("@Action", "SelectAllCustomerData");
-                _arrPara[1] = new SqlParameter("@UpdatedBy", this.UpdatedBy);
-                ObjSql.GdBind_SNO(GvCustomer, "Mst_Sp_CustomerData", _arrPara);
+                arrPara[0] = new SqlParameter("@Action", "SelectAllCustomerData");
+                arrPara[1] = new SqlParameter("@UpdatedBy", this.UpdatedBy);
+                ObjSql.GdBind_SNO(GvCustomer, "Mst_Sp_CustomerData", arrPara);
             }
             catch (Exception ex)
             {
@@ -491,15 +491,15 @@ namespace Component
         {
            
             DataSet Ds = new DataSet();
-            SqlParameter[] _arrPara = new SqlParameter[4];
+            SqlParameter[] arrPara = new SqlParameter[4];
             try
             {
-                _arrPara[0] = new SqlParameter("@Action", "SelectAllDataCustomerDataBYAjax");
-                _arrPara[1] = new SqlParameter("@UpdatedBy", this.UpdatedBy);
-                _arrPara[2] = new SqlParameter("@CustomerName", this.CustomerName);
-                _arrPara[3] = new SqlParameter("@PageIndex", this.PageIndex);
+                arrPara[0] = new SqlParameter("@Action", "SelectAllDataCustomerDataBYAjax");
+                arrPara[1] = new SqlParameter("@UpdatedBy", this.UpdatedBy);
+                arrPara[2] = new SqlParameter("@CustomerName", this.CustomerName);
+                arrPara[3] = new SqlParameter("@PageIndex", this.PageIndex);
              
-                Ds = ObjSql.GetDsetProc("Mst_Sp_CustomerData", _arrPara);
+                Ds = ObjSql.GetDsetProc("Mst_Sp_CustomerData", arrPara);
             }
             catch (Exception ex)
             {
@@ -512,13 +512,13 @@ namespace Component
         /// </summary>
         public int UpdateDataStatusByAjaxType()
         {
-            SqlParameter[] _arrPara = new SqlParameter[3];
+            SqlParameter[] arrPara = new SqlParameter[3];
             try
             {
-                _arrPara[0] = new SqlParameter("@Action", "UpdateDataStatusByAjaxType");
-                _arrPara[1] = new SqlParameter("@WhereIDData", this.WhereIDData);
-                _arrPara[2] = new SqlParameter("@WhereActiveStatus", this.WhereActiveStatus);
-                int Result = ObjSql.ExcuteProce("Mst_Sp_CustomerData", _arrPara);
+                arrPara[0] = new SqlParameter("@Action", "UpdateDataStatusByAjaxType");
+                arrPara[1] = new SqlParameter("@WhereIDData", this.WhereIDData);
+                arrPara[2] = new SqlParameter("@WhereActiveStatus", this.WhereActiveStatus);
+                int Result = ObjSql.ExcuteProce("Mst_Sp_CustomerData", arrPara);
 
                 return Result;
             }
@@ -534,13 +534,13 @@ namespace Component
         }
         public int DeleteDataByAjaxType()
         {
-            SqlParameter[] _arrPara = new SqlParameter[2];
+            SqlParameter[] arrPara = new SqlParameter[2];
             try
             {
-                _arrPara[0] = new SqlParameter("@Action", "DeleteDataByAjaxType");
-                _arrPara[1] = new SqlParameter("@WhereIDData", this.WhereIDData);
+                arrPara[0] = new SqlParameter("@Action", "DeleteDataByAjaxType");
+                arrPara[1] = new SqlParameter("@WhereIDData", this.WhereIDData);
 
-                int intResult = ObjSql.ExcuteProce("Mst_Sp_CustomerData", _arrPara);
+                int intResult = ObjSql.ExcuteProce("Mst_Sp_CustomerData", arrPara);
                 return intResult;
             }
             catch (Exception ex)
@@ -555,11 +555,11 @@ namespace Component
         }
         public void BindDdCustomerData(DropDownList DdCustomer, String CustomerName, String CustomerID)
         {
-            SqlParameter[] _arrPara = new SqlParameter[1];
+            SqlParameter[] arrPara = new SqlParameter[1];
             try
             {
-                _arrPara[0] = new SqlParameter("@Action", "SelectAllCustomerDataForDD");
-                ObjSql.DdBing(DdCustomer, "Mst_Sp_CustomerData", "CustomerName", "CustomerID", _arrPara);
+                arrPara[0] = new SqlParameter("@Action", "SelectAllCustomerDataForDD");
+                ObjSql.DdBing(DdCustomer, "Mst_Sp_CustomerData", "CustomerName", "CustomerID", arrPara);
             }
             catch (Exception ex)
             {
@@ -572,12 +572,12 @@ namespace Component
         }
         public SqlDataReader SelectCustomerByCustomerID()
         {
-            SqlParameter[] _arrPara = new SqlParameter[2];
+            SqlParameter[] arrPara = new SqlParameter[2];
             try
             {
-                _arrPara[0] = new SqlParameter("@Action", "SelectCustomerByCustomerID");
-                _arrPara[1] = new SqlParameter("@CustomerID", this.CustomerID);
-                return ObjSql.GetDatareaderProc("Mst_Sp_CustomerData", _arrPara);
+                arrPara[0] = new SqlParameter("@Action", "SelectCustomerByCustomerID");
+                arrPara[1] = new SqlParameter("@CustomerID", this.CustomerID);
+                return ObjSql.GetDatareaderProc("Mst_Sp_CustomerData", arrPara);
             }
             catch (Exception ex)
             {
@@ -594,24 +594,24 @@ namespace Component
         /// </summary>
         public int UpdateCustomerDataByCustomerIDAdmin()
         {
-            SqlParameter[] _arrPara = new SqlParameter[13];
+            SqlParameter[] arrPara = new SqlParameter[13];
             try
             {
-                _arrPara[0] = new SqlParameter("@Action", "UpdateCustomerDataByCustomerIDAdmin");
-                _arrPara[1] = new SqlParameter("@CustomerID", this.CustomerID);
-                _arrPara[2] = new SqlParameter("@CustomerName", this.CustomerName);
-                _arrPara[3] = new SqlParameter("@CustomerEmailID", this.CustomerEmailID);
-                _arrPara[4] = new SqlParameter("@CustomerCompany", this.CustomerCompany);
-                _arrPara[5] = new SqlParameter("@CustomerCity", this.CustomerCity);
-                _arrPara[6] = new SqlParameter("@CustomerModeOfCommunication", this.CustomerModeOfCommunication);
-                _arrPara[7] = new SqlParameter("@CustomerDesignation", this.CustomerDesignation);
-                _arrPara[8] = new SqlParameter("@CustomerMobileNo", this.CustomerMobileNo);
-                _arrPara[9] = new SqlParameter("@ActiveStatus", this.ActiveStatus);
-                _arrPara[10] = new SqlParameter("@CustomerPassword", this.CustomerPassword);
-                _arrPara[11] = new SqlParameter("@UpdatedBy", this.UpdatedBy);
-                _arrPara[12] = new SqlParameter("@UpdatedOn", this.UpdatedOn);
+                arrPara[0] = new SqlParameter("@Action", "UpdateCustomerDataByCustomerIDAdmin");
+                arrPara[1] = new SqlParameter("@CustomerID", this.CustomerID);
+                arrPara[2] = new SqlParameter("@CustomerName", this.CustomerName);
+                arrPara[3] = new SqlParameter("@CustomerEmailID", this.CustomerEmailID);
+                arrPara[4] = new SqlParameter("@CustomerCompany", this.CustomerCompany);
+                arrPara[5] = new SqlParameter("@CustomerCity", this.CustomerCity);
+                arrPara[6] = new SqlParameter("@CustomerModeOfCommunication", this.CustomerModeOfCommunication);
+                arrPara[7] = new SqlParameter("@CustomerDesignation", this.CustomerDesignation);
+                arrPara[8] = new SqlParameter("@CustomerMobileNo", this.CustomerMobileNo);
+                arrPara[9] = new SqlParameter("@ActiveStatus", this.ActiveStatus);
+                arrPara[10] = new SqlParameter("@CustomerPassword", this.CustomerPassword);
+                arrPara[11] = new SqlParameter("@UpdatedBy", this.UpdatedBy);
+                arrPara[12] = new SqlParameter("@UpdatedOn", this.UpdatedOn);
 
-                int intResult = ObjSql.ExcuteProce("Mst_Sp_CustomerData", _arrPara);
+                int intResult = ObjSql.ExcuteProce("Mst_Sp_CustomerData", arrPara);
                 return intResult;
 
             }
@@ -627,15 +627,15 @@ namespace Component
         }
         public int DeleteCustomerByCustomerID()
         {
-            SqlParameter[] _arrPara = new SqlParameter[4];
+            SqlParameter[] arrPara = new SqlParameter[4];
             try
             {
-                _arrPara[0] = new SqlParameter("@Action", "DeleteCustomerByCustomerID");
-                _arrPara[1] = new SqlParameter("@FeedBack", this.FeedBack);
-                _arrPara[2] = new SqlParameter("@CustomerID", this.CustomerID);
-                _arrPara[3] = new SqlParameter("@CustomerGrade", this.CustomerGrade);
+                arrPara[0] = new SqlParameter("@Action", "DeleteCustomerByCustomerID");
+                arrPara[1] = new SqlParameter("@FeedBack", this.FeedBack);
+                arrPara[2] = new SqlParameter("@CustomerID", this.CustomerID);
+                arrPara[3] = new SqlParameter("@CustomerGrade", this.CustomerGrade);
 
-                int intResult = ObjSql.ExcuteProce("Mst_Sp_CustomerData", _arrPara);
+                int intResult = ObjSql.ExcuteProce("Mst_Sp_CustomerData", arrPara);
                 return intResult;
             }
             catch (Exception ex)
@@ -653,12 +653,12 @@ namespace Component
         /// </summary>
         public DataSet SelectAllExportCustomerData()
         {
-            SqlParameter[] _arrPara = new SqlParameter[2];
+            SqlParameter[] arrPara = new SqlParameter[2];
             try
             {
-                _arrPara[0] = new SqlParameter("@Action", "SelectAllExportCustomerData");
-                _arrPara[1] = new SqlParameter("@UpdatedBy", this.UpdatedBy);
-                return ObjSql.GetDsetProc("Mst_Sp_CustomerData", _arrPara);
+                arrPara[0] = new SqlParameter("@Action", "SelectAllExportCustomerData");
+                arrPara[1] = new SqlParameter("@UpdatedBy", this.UpdatedBy);
+                return ObjSql.GetDsetProc("Mst_Sp_CustomerData", arrPara);
             }
             catch (Exception ex)
             {
@@ -675,11 +675,11 @@ namespace Component
         /// </summary>
         public void SelectTop5SelectAllCustomerData(GridView CustomerOrderGrid)
         {
-            SqlParameter[] _arrPara = new SqlParameter[1];
+            SqlParameter[] arrPara = new SqlParameter[1];
             try
             {
-                _arrPara[0] = new SqlParameter("@Action", "SelectTop5SelectAllCustomerData");
-                ObjSql.GdBind_SNO(CustomerOrderGrid, "Mst_Sp_CustomerData", _arrPara);
+                arrPara[0] = new SqlParameter("@Action", "SelectTop5SelectAllCustomerData");
+                ObjSql.GdBind_SNO(CustomerOrderGrid, "Mst_Sp_CustomerData", arrPara);
             }
             catch (Exception ex)
             {
@@ -695,22 +695,22 @@ namespace Component
         #region Front Functions
         public int SaveNewUserSignupData()
         {
-            SqlParameter[] _arrPara = new SqlParameter[12];
+            SqlParameter[] arrPara = new SqlParameter[12];
             try
             {
-                _arrPara[0] = new SqlParameter("@Action", "SaveNewUserSignupData");
-                _arrPara[1] = new SqlParameter("@CustomerRegisterBy", this.CustomerRegisterBy);
-                _arrPara[2] = new SqlParameter("@CustomerName", this.CustomerName);
-                _arrPara[3] = new SqlParameter("@CustomerMobileNo", this.CustomerMobileNo);
-                _arrPara[4] = new SqlParameter("@CustomerEmailID", this.CustomerEmailID);
-                _arrPara[5] = new SqlParameter("@CustomerDesignation", this.CustomerDesignation);
-                _arrPara[6] = new SqlParameter("@CustomerCompany", this.CustomerCompany);
-                _arrPara[7] = new SqlParameter("@CustomerPassword", this.CustomerPassword);
-                _arrPara[8] = new SqlParameter("@CustomerCity", this.CustomerCity);
-                _arrPara[9] = new SqlParameter("@CustomerModeOfCommunication", this.CustomerModeOfCommunication);
-                _arrPara[10] = new SqlParameter("@ActiveStatus", this.ActiveStatus);
-                _arrPara[11] = new SqlParameter("@RegistrationDate", this.RegistrationDate);
-                int intResult = ObjSql.ExcuteProce("Mst_Sp_CustomerData", _arrPara);
+                arrPara[0] = new SqlParameter("@Action", "SaveNewUserSignupData");
+                arrPara[1] = new SqlParameter("@CustomerRegisterBy", this.CustomerRegisterBy);
+                arrPara[2] = new SqlParameter("@CustomerName", this.CustomerName);
+                arrPara[3] = new SqlParameter("@CustomerMobileNo", this.CustomerMobileNo);
+                arrPara[4] = new SqlParameter("@CustomerEmailID", this.CustomerEmailID);
+                arrPara[5] = new SqlParameter("@CustomerDesignation", this.CustomerDesignation);
+                arrPara[6] = new SqlParameter("@CustomerCompany", this.CustomerCompany);
+                arrPara[7] = new SqlParameter("@CustomerPassword", this.CustomerPassword);
+                arrPara[8] = new SqlParameter("@CustomerCity", this.CustomerCity);
+                arrPara[9] = new SqlParameter("@CustomerModeOfCommunication", this.CustomerModeOfCommunication);
+                arrPara[10] = new SqlParameter("@ActiveStatus", this.ActiveStatus);
+                arrPara[11] = new SqlParameter("@RegistrationDate", this.RegistrationDate);
+                int intResult = ObjSql.ExcuteProce("Mst_Sp_CustomerData", arrPara);
                 return intResult;
             }
             catch (Exception ex)
@@ -729,13 +729,13 @@ namespace Component
         /// <returns>DataReader</returns>
         public SqlDataReader SelectCustomerDataByCustomerEmailIDAndCustomerPassword()
         {
-            SqlParameter[] _arrPara = new SqlParameter[3];
+            SqlParameter[] arrPara = new SqlParameter[3];
             try
             {
-                _arrPara[0] = new SqlParameter("@Action", "SelectCustomerDataByCustomerEmailIDAndCustomerPassword");
-                _arrPara[1] = new SqlParameter("@CustomerEmailID", this.CustomerEmailID);
-                _arrPara[2] = new SqlParameter("@CustomerPassword", this.CustomerPassword);
-                return ObjSql.GetDatareaderProc("Mst_Sp_CustomerData", _arrPara);
+                arrPara[0] = new SqlParameter("@Action", "SelectCustomerDataByCustomerEmailIDAndCustomerPassword");
+                arrPara[1] = new SqlParameter("@CustomerEmailID", this.CustomerEmailID);
+                arrPara[2] = new SqlParameter("@CustomerPassword", this.CustomerPassword);
+                return ObjSql.GetDatareaderProc("Mst_Sp_CustomerData", arrPara);
             }
             catch (Exception ex)
             {
@@ -749,12 +749,12 @@ namespace Component
         }
         public SqlDataReader SelectCustomerPasswordBCustomerEmailIDForForgetPasword()
         {
-            SqlParameter[] _arrPara = new SqlParameter[2];
+            SqlParameter[] arrPara = new SqlParameter[2];
             try
             {
-                _arrPara[0] = new SqlParameter("@Action", "SelectCustomerPasswordBCustomerEmailIDForForgetPasword");
-                _arrPara[1] = new SqlParameter("@CustomerEmailID", this.CustomerEmailID);
-                return ObjSql.GetDatareaderProc("Mst_Sp_CustomerData", _arrPara);
+                arrPara[0] = new SqlParameter("@Action", "SelectCustomerPasswordBCustomerEmailIDForForgetPasword");
+                arrPara[1] = new SqlParameter("@CustomerEmailID", this.CustomerEmailID);
+                return ObjSql.GetDatareaderProc("Mst_Sp_CustomerData", arrPara);
             }
             catch (Exception ex)
             {
@@ -772,12 +772,12 @@ namespace Component
         /// <returns>SqlDataReader</returns>
         public SqlDataReader SelectCustomerDataByCustomerIDForFront()
         {
-            SqlParameter[] _arrPara = new SqlParameter[2];
+            SqlParameter[] arrPara = new SqlParameter[2];
             try
             {
-                _arrPara[0] = new SqlParameter("@Action", "SelectCustomerDataByCustomerIDForFront");
-                _arrPara[1] = new SqlParameter("@CustomerID", this.CustomerID);
-                return ObjSql.GetDatareaderProc("Mst_Sp_CustomerData", _arrPara);
+                arrPara[0] = new SqlParameter("@Action", "SelectCustomerDataByCustomerIDForFront");
+                arrPara[1] = new SqlParameter("@CustomerID", this.CustomerID);
+                return ObjSql.GetDatareaderProc("Mst_Sp_CustomerData", arrPara);
             }
             catch (Exception ex)
             {
@@ -794,24 +794,24 @@ namespace Component
         /// </summary>
         public int UpdateCustomerDataByCustomerIDfromfrontend()
         {
-            SqlParameter[] _arrPara = new SqlParameter[11];
+            SqlParameter[] arrPara = new SqlParameter[11];
             try
             {
-                _arrPara[0] = new SqlParameter("@Action", "UpdateCustomerDataByCustomerIDfromfrontend");
-                _arrPara[1] = new SqlParameter("@CustomerID", this.CustomerID);
-                _arrPara[2] = new SqlParameter("@CustomerName", this.CustomerName);
-                _arrPara[3] = new SqlParameter("@CustomerEmailID", this.CustomerEmailID);
-                _arrPara[4] = new SqlParameter("@CustomerCompany", this.CustomerCompany);
-                _arrPara[5] = new SqlParameter("@CustomerCity", this.CustomerCity);
+                arrPara[0] = new SqlParameter("@Action", "UpdateCustomerDataByCustomerIDfromfrontend");
+                arrPara[1] = new SqlParameter("@CustomerID", this.CustomerID);
+                arrPara[2] = new SqlParameter("@CustomerName", this.CustomerName);
+                arrPara[3] = new SqlParameter("@CustomerEmailID", this.CustomerEmailID);
+                arrPara[4] = new SqlParameter("@CustomerCompany", this.CustomerCompany);
+                arrPara[5] = new SqlParameter("@CustomerCity", this.CustomerCity);
              
-                _arrPara[6] = new SqlParameter("@CustomerDesignation", this.CustomerDesignation);
-                _arrPara[7] = new SqlParameter("@CustomerModeOfCommunication", this.CustomerModeOfCommunication);
+                arrPara[6] = new SqlParameter("@CustomerDesignation", this.CustomerDesignation);
+                arrPara[7] = new SqlParameter("@CustomerModeOfCommunication", this.CustomerModeOfCommunication);
 
-                _arrPara[8] = new SqlParameter("@CustomerMobileNo", this.CustomerMobileNo);
-                _arrPara[9] = new SqlParameter("@UpdatedBy", this.UpdatedBy);
-                _arrPara[10] = new SqlParameter("@UpdatedOn", this.UpdatedOn);
+                arrPara[8] = new SqlParameter("@CustomerMobileNo", this.CustomerMobileNo);
+                arrPara[9] = new SqlParameter("@UpdatedBy", this.UpdatedBy);
+                arrPara[10] = new SqlParameter("@UpdatedOn", this.UpdatedOn);
 
-                int intResult = ObjSql.ExcuteProce("Mst_Sp_CustomerData", _arrPara);
+                int intResult = ObjSql.ExcuteProce("Mst_Sp_CustomerData", arrPara);
                 return intResult;
 
             }
@@ -830,15 +830,15 @@ namespace Component
         /// </summary>
         public int UpdateCustomerProfileImageByCustomerID()
         {
-            SqlParameter[] _arrPara = new SqlParameter[4];
+            SqlParameter[] arrPara = new SqlParameter[4];
             try
             {
-                _arrPara[0] = new SqlParameter("@Action", "UpdateCustomerProfileImageByCustomerID");
-                _arrPara[1] = new SqlParameter("@CustomerID", this.CustomerID);
-                _arrPara[2] = new SqlParameter("@CustomerDP", this.CustomerDP);
-                _arrPara[3] = new SqlParameter("@UpdatedBy", this.UpdatedBy);
+                arrPara[0] = new SqlParameter("@Action", "UpdateCustomerProfileImageByCustomerID");
+                arrPara[1] = new SqlParameter("@CustomerID", this.CustomerID);
+                arrPara[2] = new SqlParameter("@CustomerDP", this.CustomerDP);
+                arrPara[3] = new SqlParameter("@UpdatedBy", this.UpdatedBy);
 
-                int intResult = ObjSql.ExcuteProce("Mst_Sp_CustomerData", _arrPara);
+                int intResult = ObjSql.ExcuteProce("Mst_Sp_CustomerData", arrPara);
                 return intResult;
             }
             catch (Exception ex)
