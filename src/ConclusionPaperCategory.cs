@@ -137,11 +137,11 @@ namespace Component
                 Param[2] = new SqlParameter("@UpdatedBy", UpdatedBy);
                 ObjSql.GdBind_SNO(ConclusionPaperCategoryGrid, "Mst_Sp_ConclusionPaperCategory", Param);
             }
-            catch (Exception _errorMsg)
+            catch (Exception ex)
             {
                 // Errors are published and then swallowed. The grid is simply left as it was, and
                 // the caller gets no exception.
-                ObjEx.PublishError("Error in procedure SelectAll()", _errorMsg);
+                ObjEx.PublishError("Error in procedure SelectAll()", ex);
             }
             finally
             {
@@ -160,9 +160,9 @@ namespace Component
                 Param[0] = new SqlParameter("@Action", "SelectAllConclusionPaperCategoryForDD");
                 ObjSql.DdBing(DdConclusionPaperCategory, "Mst_Sp_ConclusionPaperCategory", "ConclusionPaperCategoryName", "ConclusionPaperCategoryID", Param);
             }
-            catch (Exception _errorMsg)
+            catch (Exception ex)
             {
-                ObjEx.PublishError("Error in procedure BindDdConclusionPaperCategory()", _errorMsg);
+                ObjEx.PublishError("Error in procedure BindDdConclusionPaperCategory()", ex);
             }
             finally
             {
@@ -182,9 +182,9 @@ namespace Component
                 Param[1] = new SqlParameter("@ConclusionPaperCategoryID", ConclusionPaperCategoryID);
                 return ObjSql.GetDatareaderProc("Mst_Sp_ConclusionPaperCategory", Param);
             }
-            catch (Exception _errorMsg)
+            catch (Exception ex)
             {
-                ObjEx.PublishError("Error in procedure GetConclusionPaperCategoryData()", _errorMsg);
+                ObjEx.PublishError("Error in procedure GetConclusionPaperCategoryData()", ex);
             }
             finally
             {
@@ -216,9 +216,9 @@ namespace Component
                 Param[9] = new SqlParameter("@UpdatedBy", UpdatedBy);
                 return ObjSql.ExcuteProce("Mst_Sp_ConclusionPaperCategory", Param);
             }
-            catch (Exception _errorMsg)
+            catch (Exception ex)
             {
-                ObjEx.PublishError("Error in procedure SaveConclusionPaperCategory()", _errorMsg);
+                ObjEx.PublishError("Error in procedure SaveConclusionPaperCategory()", ex);
 
             }
             finally
@@ -250,9 +250,9 @@ namespace Component
                 Param[11] = new SqlParameter("@MetaSchema", MetaSchema);
                 return ObjSql.ExcuteProce("Mst_Sp_ConclusionPaperCategory", Param);
             }
-            catch (Exception _errorMsg)
+            catch (Exception ex)
             {
-                ObjEx.PublishError("Error in procedure UpdateConclusionPaperCategoryByID()", _errorMsg);
+                ObjEx.PublishError("Error in procedure UpdateConclusionPaperCategoryByID()", ex);
 
             }
             finally
@@ -276,9 +276,9 @@ namespace Component
                 Param[2] = new SqlParameter("@DisplayOrder", DisplayOrder);
                 return ObjSql.ExcuteProce("Mst_Sp_ConclusionPaperCategory", Param);
             }
-            catch (Exception _errorMsg)
+            catch (Exception ex)
             {
-                ObjEx.PublishError("Error in procedure UpdateMainMenuDisplayOrder()", _errorMsg);
+                ObjEx.PublishError("Error in procedure UpdateMainMenuDisplayOrder()", ex);
 
             }
             finally
@@ -301,9 +301,9 @@ namespace Component
                 return ObjSql.ExcuteProce("Mst_Sp_ConclusionPaperCategory", Param);
 
             }
-            catch (Exception _errorMsg)
+            catch (Exception ex)
             {
-                ObjEx.PublishError("Error in procedure DeletConclusionPaperCategoryByID()", _errorMsg);
+                ObjEx.PublishError("Error in procedure DeletConclusionPaperCategoryByID()", ex);
 
             }
             finally
@@ -326,9 +326,9 @@ namespace Component
                 return ObjSql.ExcuteProce("Mst_Sp_ConclusionPaperCategory", Param);
 
             }
-            catch (Exception _errorMsg)
+            catch (Exception ex)
             {
-                ObjEx.PublishError("Error in procedure SelectMaxDisplayOrder()", _errorMsg);
+                ObjEx.PublishError("Error in procedure SelectMaxDisplayOrder()", ex);
 
             }
             finally
@@ -353,9 +353,9 @@ namespace Component
                 Param[2] = new SqlParameter("@UpdatedBy", UpdatedBy);
                 return ObjSql.ExcuteProce("Mst_Sp_ConclusionPaperCategory", Param);
             }
-            catch (Exception _errorMsg)
+            catch (Exception ex)
             {
-                ObjEx.PublishError("Error in procedure UpdateStatusInBulkByAdmin()", _errorMsg);
+                ObjEx.PublishError("Error in procedure UpdateStatusInBulkByAdmin()", ex);
 
             }
             finally
@@ -380,9 +380,9 @@ namespace Component
                 Param[2] = new SqlParameter("@ActiveStatus", ActiveStatus); 
                 ObjSql.DdBing(DdConclusionPaperCategory, "Mst_Sp_ConclusionPaperCategory", "ConclusionPaperCategoryName", "ConclusionPaperCategoryID", Param);
             }
-            catch (Exception _errorMsg)
+            catch (Exception ex)
             {
-                ObjEx.PublishError("Error in procedure SelectAllAllActiveConclusionPaperCategoryForDD()", _errorMsg);
+                ObjEx.PublishError("Error in procedure SelectAllAllActiveConclusionPaperCategoryForDD()", ex);
             }
             finally
             {
@@ -406,9 +406,9 @@ namespace Component
                 ConclusionPaperCategoryID = Convert.ToInt32(ObjSql.GetScalarProc("Mst_Sp_ConclusionPaperCategory", Param));
                 return ConclusionPaperCategoryID;
             }
-            catch (Exception _errorMsg)
+            catch (Exception ex)
             {
-                ObjEx.PublishError("Error in procedure SelectConclusionPaperCategoryIDbyCategoryNameURL()", _errorMsg);
+                ObjEx.PublishError("Error in procedure SelectConclusionPaperCategoryIDbyCategoryNameURL()", ex);
             }
             finally
             {

@@ -95,9 +95,9 @@ namespace Component
                 Param[2] = new SqlParameter("@ConclusionPaperID", ConclusionPaperID);
                 return ObjSql.ExcuteProce("Mst_Sp_ConclusionPaperUserType", Param);
             }
-            catch (Exception _errorMsg)
+            catch (Exception ex)
             {
-                ObjEx.PublishError("Error in procedure SaveConclusionPaperUserType()", _errorMsg);
+                ObjEx.PublishError("Error in procedure SaveConclusionPaperUserType()", ex);
 
             }
             finally
@@ -119,9 +119,9 @@ namespace Component
                 Param[1] = new SqlParameter("@ConclusionPaperID", ConclusionPaperID);
                 return ObjSql.GetDatareaderProc("Mst_Sp_ConclusionPaperUserType", Param);
             }
-            catch (Exception _errorMsg)
+            catch (Exception ex)
             {
-                ObjEx.PublishError("Error in procedure SelectConclusionPaperUserTypeDataByConclusionPaperID()", _errorMsg);
+                ObjEx.PublishError("Error in procedure SelectConclusionPaperUserTypeDataByConclusionPaperID()", ex);
             }
             finally
             {
@@ -142,9 +142,9 @@ namespace Component
                 Param[1] = new SqlParameter("@ConclusionPaperID", ConclusionPaperID);
                 return ObjSql.ExcuteProce("Mst_Sp_ConclusionPaperUserType", Param);
             }
-            catch (Exception _errorMsg)
+            catch (Exception ex)
             {
-                ObjEx.PublishError("Error in procedure DeleteConclusionPaperUserTypeDataByConclusionPaperID()", _errorMsg);
+                ObjEx.PublishError("Error in procedure DeleteConclusionPaperUserTypeDataByConclusionPaperID()", ex);
             }
             finally
             {

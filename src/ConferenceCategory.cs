@@ -136,11 +136,11 @@ namespace Component
                 Param[2] = new SqlParameter("@UpdatedBy", UpdatedBy);
                 ObjSql.GdBind_SNO(ConferenceCategoryGrid, "Mst_Sp_ConferenceCategory", Param);
             }
-            catch (Exception _errorMsg)
+            catch (Exception ex)
             {
                 // The logged text names SelectAll(), not this method. Search the error log by that
                 // text.
-                ObjEx.PublishError("Error in procedure SelectAll()", _errorMsg);
+                ObjEx.PublishError("Error in procedure SelectAll()", ex);
             }
             finally
             {
@@ -159,9 +159,9 @@ namespace Component
                 Param[0] = new SqlParameter("@Action", "SelectAllConferenceCategoryForDD");
                 ObjSql.DdBing(DdConferenceCategory, "Mst_Sp_ConferenceCategory", "ConferenceCategoryName", "ConferenceCategoryID", Param);
             }
-            catch (Exception _errorMsg)
+            catch (Exception ex)
             {
-                ObjEx.PublishError("Error in procedure BindDdConferenceCategory()", _errorMsg);
+                ObjEx.PublishError("Error in procedure BindDdConferenceCategory()", ex);
             }
             finally
             {
@@ -181,9 +181,9 @@ namespace Component
                 Param[1] = new SqlParameter("@ConferenceCategoryID", ConferenceCategoryID);
                 return ObjSql.GetDatareaderProc("Mst_Sp_ConferenceCategory", Param);
             }
-            catch (Exception _errorMsg)
+            catch (Exception ex)
             {
-                ObjEx.PublishError("Error in procedure GetConferenceCategoryData()", _errorMsg);
+                ObjEx.PublishError("Error in procedure GetConferenceCategoryData()", ex);
             }
             finally
             {
@@ -211,9 +211,9 @@ namespace Component
                 Param[9] = new SqlParameter("@UpdatedBy", UpdatedBy);
                 return ObjSql.ExcuteProce("Mst_Sp_ConferenceCategory", Param);
             }
-            catch (Exception _errorMsg)
+            catch (Exception ex)
             {
-                ObjEx.PublishError("Error in procedure SaveConferenceCategory()", _errorMsg);
+                ObjEx.PublishError("Error in procedure SaveConferenceCategory()", ex);
 
             }
             finally
@@ -243,9 +243,9 @@ namespace Component
                 Param[11] = new SqlParameter("@MetaSchema", MetaSchema);
                 return ObjSql.ExcuteProce("Mst_Sp_ConferenceCategory", Param);
             }
-            catch (Exception _errorMsg)
+            catch (Exception ex)
             {
-                ObjEx.PublishError("Error in procedure UpdateConferenceCategoryByID()", _errorMsg);
+                ObjEx.PublishError("Error in procedure UpdateConferenceCategoryByID()", ex);
 
             }
             finally
@@ -269,10 +269,10 @@ namespace Component
                 Param[2] = new SqlParameter("@DisplayOrder", DisplayOrder);
                 return ObjSql.ExcuteProce("Mst_Sp_ConferenceCategory", Param);
             }
-            catch (Exception _errorMsg)
+            catch (Exception ex)
             {
                 // The logged name UpdateMainMenuDisplayOrder() does not match this method.
-                ObjEx.PublishError("Error in procedure UpdateMainMenuDisplayOrder()", _errorMsg);
+                ObjEx.PublishError("Error in procedure UpdateMainMenuDisplayOrder()", ex);
 
             }
             finally
@@ -295,9 +295,9 @@ namespace Component
                 return ObjSql.ExcuteProce("Mst_Sp_ConferenceCategory", Param);
 
             }
-            catch (Exception _errorMsg)
+            catch (Exception ex)
             {
-                ObjEx.PublishError("Error in procedure DeletConferenceCategoryByID()", _errorMsg);
+                ObjEx.PublishError("Error in procedure DeletConferenceCategoryByID()", ex);
 
             }
             finally
@@ -320,9 +320,9 @@ namespace Component
                 Param[2] = new SqlParameter("@UpdatedBy", UpdatedBy);
                 return ObjSql.ExcuteProce("Mst_Sp_ConferenceCategory", Param);
             }
-            catch (Exception _errorMsg)
+            catch (Exception ex)
             {
-                ObjEx.PublishError("Error in procedure UpdateStatusInBulkByAdmin()", _errorMsg);
+                ObjEx.PublishError("Error in procedure UpdateStatusInBulkByAdmin()", ex);
 
             }
             finally
@@ -346,9 +346,9 @@ namespace Component
                 return ObjSql.ExcuteProce("Mst_Sp_ConferenceCategory", Param);
 
             }
-            catch (Exception _errorMsg)
+            catch (Exception ex)
             {
-                ObjEx.PublishError("Error in procedure SelectMaxDisplayOrder()", _errorMsg);
+                ObjEx.PublishError("Error in procedure SelectMaxDisplayOrder()", ex);
 
             }
             finally
@@ -369,9 +369,9 @@ namespace Component
                 Param[0] = new SqlParameter("@Action", "SelectAllActiveConferenceCategoryForDD");
                 ObjSql.DdBing(DdConferenceCategory, "Mst_Sp_ConferenceCategory", "ConferenceCategoryName", "ConferenceCategoryID", Param);
             }
-            catch (Exception _errorMsg)
+            catch (Exception ex)
             {
-                ObjEx.PublishError("Error in procedure SelectAllActiveConferenceCategoryForDD()", _errorMsg);
+                ObjEx.PublishError("Error in procedure SelectAllActiveConferenceCategoryForDD()", ex);
             }
             finally
             {
