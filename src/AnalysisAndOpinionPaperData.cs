@@ -184,7 +184,7 @@ namespace Component
         /// Binds the admin grid through GdBind_SNO. The title, UpdatedBy and the category ID are sent
         /// with the action, so any filtering is decided by the procedure.
         /// </summary>
-        public void SelectAllAnalysisAndOpinionPaperByAnalysisAndOpinionPaperCategoryIDorNot(GridView AnalysisAndOpinionPaperCategoryGrid)
+        public void SelectAllAnalysisAndOpinionPaperByAnalysisAndOpinionPaperCategoryIDorNot(GridView AnalysisAndOpinionPaperGrid)
         {
             // The array length must equal the number of slots filled below. A slot left empty
             // would reach the helper as a null entry.
@@ -195,7 +195,7 @@ namespace Component
                 param[1] = new SqlParameter("@AnalysisAndOpinionPaperTitle", AnalysisAndOpinionPaperTitle);
                 param[2] = new SqlParameter("@UpdatedBy", UpdatedBy);
                 param[3] = new SqlParameter("@AnalysisAndOpinionPaperCategoryID", AnalysisAndOpinionPaperCategoryID);
-                ObjSql.GdBind_SNO(AnalysisAndOpinionPaperCategoryGrid, "Mst_Sp_AnalysisAndOpinionPaperData", param);
+                ObjSql.GdBind_SNO(AnalysisAndOpinionPaperGrid, "Mst_Sp_AnalysisAndOpinionPaperData", param);
             }
             catch (Exception ex)
             {

@@ -104,7 +104,7 @@ namespace Component
         /// Binds the admin grid with banners of the current BannerType. Set BannerType before
         /// calling, or the empty default is sent as the filter.
         /// </summary>
-        public void SelectAllBannerDataForAdmin(GridView BlogCategoryGrid)
+        public void SelectAllBannerDataForAdmin(GridView BannerGrid)
         {
             SqlParameter[] param = new SqlParameter[2];
             try
@@ -115,7 +115,7 @@ namespace Component
                 param[1] = new SqlParameter("@BannerType", BannerType);
                 // GdBind_SNO receives the grid itself, so the data source and binding happen
                 // inside the helper and this method returns nothing.
-                ObjSql.GdBind_SNO(BlogCategoryGrid, "Mst_Sp_BannerData", param);
+                ObjSql.GdBind_SNO(BannerGrid, "Mst_Sp_BannerData", param);
             }
 
             catch (Exception err)

@@ -188,7 +188,7 @@ namespace Component
         /// <summary>
         /// Select all records from category BestSellingReport table
         /// </summary>
-        public void SelectAllBestSellingReportByBestSellingReportCategoryIDorNot(GridView BestSellingReportCategoryGrid)
+        public void SelectAllBestSellingReportByBestSellingReportCategoryIDorNot(GridView BestSellingReportGrid)
         {
             /* Make object of sql parameter */
             SqlParameter[] param = new SqlParameter[4];
@@ -204,7 +204,7 @@ namespace Component
                 param[3] = new SqlParameter("@BestSellingReportCategoryID", BestSellingReportCategoryID);
 
                 /* Bind all records from the proc "Mst_Sp_BestSellingReportData" to the grid object */
-                ObjSql.GdBind_SNO(BestSellingReportCategoryGrid, "Mst_Sp_BestSellingReportData", param);
+                ObjSql.GdBind_SNO(BestSellingReportGrid, "Mst_Sp_BestSellingReportData", param);
             }
             catch (Exception ex)
             {

@@ -163,14 +163,14 @@ namespace Component
         /// <summary>
         /// Binds the page grid through GdBind_SNO, passing UpdatedBy along with the action.
         /// </summary>
-        public void SelectAllCMSByCMSCMSIDorNot(GridView CMSCMSGrid)
+        public void SelectAllCMSByCMSCMSIDorNot(GridView CMSGrid)
         {
             SqlParameter[] arrParam = new SqlParameter[2];
             try
             {
                 arrParam[0] = new SqlParameter("@Action", "SelectAllCMSByCMSCMSIDorNot");
                 arrParam[1] = new SqlParameter("@UpdatedBy", UpdatedBy);
-                ObjSql.GdBind_SNO(CMSCMSGrid, "Mst_Sp_CMSData", arrParam);
+                ObjSql.GdBind_SNO(CMSGrid, "Mst_Sp_CMSData", arrParam);
             }
             catch (Exception ex)
             {
@@ -188,13 +188,13 @@ namespace Component
         /// The drop-down always shows the CMSTitle column and takes its values from CMSID. The
         /// string arguments do not affect the binding.
         /// </summary>
-        public void SelectAllCMSForDD(DropDownList DdBlogCMS, string CMSTitle, string CMSID)
+        public void SelectAllCMSForDD(DropDownList DdCMS, string CMSTitle, string CMSID)
         {
             SqlParameter[] arrParam = new SqlParameter[1];
             try
             {
                 arrParam[0] = new SqlParameter("@Action", "SelectAllCMSForDD");
-                ObjSql.DdBing(DdBlogCMS, "Mst_Sp_CMSData", "CMSTitle", "CMSID", arrParam);
+                ObjSql.DdBing(DdCMS, "Mst_Sp_CMSData", "CMSTitle", "CMSID", arrParam);
             }
             catch (Exception ex)
             {

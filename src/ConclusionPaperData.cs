@@ -70,7 +70,7 @@ namespace Component
         /// <summary>
         /// This method will call select all the  ConclusionPaper
         /// </summary>
-        public void SelectAllConclusionPaperByConclusionPaperCategoryIDorNot(GridView ConclusionPaperCategoryGrid)
+        public void SelectAllConclusionPaperByConclusionPaperCategoryIDorNot(GridView ConclusionPaperGrid)
         {
             // The array length must equal the number of parameters filled in. An unfilled slot
             // would pass a null entry to the helper.
@@ -83,7 +83,7 @@ namespace Component
                 Param[1] = new System.Data.SqlClient.SqlParameter("@ConclusionPaperTitle", this.ConclusionPaperTitle);
                 Param[2] = new System.Data.SqlClient.SqlParameter("@UpdatedBy", this.UpdatedBy);
                 Param[3] = new System.Data.SqlClient.SqlParameter("@ConclusionPaperCategoryID", this.ConclusionPaperCategoryID);
-                ObjSql.GdBind_SNO(ConclusionPaperCategoryGrid, "Mst_Sp_ConclusionPaperData", Param);
+                ObjSql.GdBind_SNO(ConclusionPaperGrid, "Mst_Sp_ConclusionPaperData", Param);
             }
             catch (Exception ex)
             {

@@ -166,7 +166,7 @@ namespace Component
         /// UpdatedBy and ConferenceCategoryID, so set those first; left unset, they go as empty
         /// strings and 0.
         /// </summary>
-        public void SelectAllConferenceByConferenceCategoryIDorNot(System.Web.UI.WebControls.GridView ConferenceCategoryGrid)
+        public void SelectAllConferenceByConferenceCategoryIDorNot(System.Web.UI.WebControls.GridView ConferenceGrid)
         {
              System.Data.SqlClient.SqlParameter[] param = new System.Data.SqlClient.SqlParameter[4];
             try
@@ -177,9 +177,9 @@ namespace Component
                  param[1] = new System.Data.SqlClient.SqlParameter("@ConferenceTitle", ConferenceTitle);
                  param[2] = new System.Data.SqlClient.SqlParameter("@UpdatedBy", UpdatedBy);
                  param[3] = new System.Data.SqlClient.SqlParameter("@ConferenceCategoryID", ConferenceCategoryID);
-                // GdBind_SNO fills and binds ConferenceCategoryGrid itself, so the grid holds the
+                // GdBind_SNO fills and binds ConferenceGrid itself, so the grid holds the
                 // rows once this returns.
-                ObjSql.GdBind_SNO(ConferenceCategoryGrid, "Mst_Sp_ConferenceData", param);
+                ObjSql.GdBind_SNO(ConferenceGrid, "Mst_Sp_ConferenceData", param);
             }
             catch (Exception Ex)
             {

@@ -673,13 +673,13 @@ namespace Component
         /// <summary>
         /// This method is used to bind recent customer order
         /// </summary>
-        public void SelectTop5SelectAllCustomerData(GridView CustomerOrderGrid)
+        public void SelectTop5SelectAllCustomerData(GridView GvCustomer)
         {
             SqlParameter[] arrPara = new SqlParameter[1];
             try
             {
                 arrPara[0] = new SqlParameter("@Action", "SelectTop5SelectAllCustomerData");
-                ObjSql.GdBind_SNO(CustomerOrderGrid, "Mst_Sp_CustomerData", arrPara);
+                ObjSql.GdBind_SNO(GvCustomer, "Mst_Sp_CustomerData", arrPara);
             }
             catch (Exception ex)
             {

@@ -187,7 +187,7 @@ namespace Component
         /// Binds all sessions to the given grid. ForumSessionsTitle and UpdatedBy are passed along
         /// with the action, so set them (or leave them empty) before calling.
         /// </summary>
-        public void SelectAllForumSessions(GridView GvYouTubeVideo)
+        public void SelectAllForumSessions(GridView ForumSessionsGrid)
         {
             // The array length must equal the number of parameters filled in below; an unfilled
             // slot would leave a null entry in the array passed to the helper.
@@ -199,7 +199,7 @@ namespace Component
                 param[0] = new SqlParameter("@Action", "SelectAllForumSessions");
                 param[1] = new SqlParameter("@ForumSessionsTitle", ForumSessionsTitle);
                 param[2] = new SqlParameter("@UpdatedBy", UpdatedBy);
-                ObjSql.GdBind_SNO(GvYouTubeVideo, "Mst_Sp_ForumSessions", param);
+                ObjSql.GdBind_SNO(ForumSessionsGrid, "Mst_Sp_ForumSessions", param);
             }
             catch (Exception ex)
             {

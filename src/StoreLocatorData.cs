@@ -166,7 +166,7 @@ namespace Component
         /// Binds every store location straight into the given grid. The helper name suggests it
         /// also adds a serial-number column. The grid is filled in place, so nothing is returned.
         /// </summary>
-        public void SelectAllStoreLocator(GridView foramCommentGrid)
+        public void SelectAllStoreLocator(GridView StoreLocatorGrid)
         {
             SqlParameter[] param = new SqlParameter[1];
             try
@@ -174,7 +174,7 @@ namespace Component
                 param[0] = new SqlParameter("@Action", "SelectAllStoreLocator");
                 // @Action must match the branch name inside the procedure exactly. Renaming the
                 // text here without changing the procedure stops the call from matching.
-                ObjSql.GdBind_SNO(foramCommentGrid, "Mst_Sp_Storelocator", param);
+                ObjSql.GdBind_SNO(StoreLocatorGrid, "Mst_Sp_Storelocator", param);
             }
             catch (Exception Ex)
             {

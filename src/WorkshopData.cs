@@ -171,7 +171,7 @@ namespace Component
         /// filter values. If binding throws, the error is published and not rethrown, so the grid
         /// keeps whatever data it had before.
         /// </summary>
-        public void SelectAllWorkshopByWorkshopCategoryIDorNot(GridView WorkshopCategoryGrid)
+        public void SelectAllWorkshopByWorkshopCategoryIDorNot(GridView WorkshopGrid)
         {
             // The array length must match the number of slots filled below. An unfilled slot would
             // leave a null entry in the parameter list.
@@ -182,7 +182,7 @@ namespace Component
                 para[1] = new SqlParameter("@WorkshopTitle", WorkshopTitle);
                 para[2] = new SqlParameter("@UpdatedBy", UpdatedBy);
                 para[3] = new SqlParameter("@WorkshopCategoryID", WorkshopCategoryID);
-                ObjSql.GdBind_SNO(WorkshopCategoryGrid, "Mst_Sp_WorkshopData", para);
+                ObjSql.GdBind_SNO(WorkshopGrid, "Mst_Sp_WorkshopData", para);
             }
             catch (Exception ex)
             {
