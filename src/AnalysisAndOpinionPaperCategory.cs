@@ -378,10 +378,6 @@ namespace Component
         /// </summary>
         public int SelectAnalysisAndOpinionPaperCategoryIDbyCategoryNameURL(string AnalysisAndOpinionPaperCategoryNameURL)
         {
-            // This local hides the AnalysisAndOpinionPaperCategoryID property, so the lookup never
-            // changes the object's own ID.
-            int AnalysisAndOpinionPaperCategoryID = 0;
-
             SqlParameter[] PArr = new SqlParameter[2];
 
             try
@@ -391,9 +387,7 @@ namespace Component
                 // If the procedure returns no row, the scalar is null and Convert.ToInt32 gives 0.
                 // A DBNull value throws instead, the catch publishes it, and the method still
                 // returns 0. A caller cannot tell "not found" from "failed".
-                AnalysisAndOpinionPaperCategoryID = Convert.ToInt32(ObjSql.GetScalarProc("Mst_Sp_AnalysisAndOpinionPaperCategory", PArr));
-
-                return AnalysisAndOpinionPaperCategoryID;
+                return Convert.ToInt32(ObjSql.GetScalarProc("Mst_Sp_AnalysisAndOpinionPaperCategory", PArr));
             }
             catch (Exception ex)
             {
@@ -403,7 +397,7 @@ namespace Component
             {
                 ObjSql.Disconnect();
             }
-            return AnalysisAndOpinionPaperCategoryID;
+            return 0;
         }
 
 

@@ -502,8 +502,6 @@ namespace Component
         /// </summary>
         public int SelectAnalysisAndOpinionPaperIDbyCategoryIDAndNameURL(string AnalysisAndOpinionPaperTitleURL)
         {
-            // Stays 0 on any failure, so callers should treat 0 as "not found".
-            int ret = 0;
             SqlParameter[] param = new SqlParameter[4];
 
             try
@@ -517,9 +515,7 @@ namespace Component
                
                 // Convert.ToInt32 turns a null scalar into 0. A DBNull result throws, lands in the
                 // catch, and still yields 0.
-                ret = Convert.ToInt32(ObjSql.GetScalarProc("Mst_Sp_AnalysisAndOpinionPaperData", param));
-
-                return ret;
+                return Convert.ToInt32(ObjSql.GetScalarProc("Mst_Sp_AnalysisAndOpinionPaperData", param));
             }
             catch (Exception ex)
             {
@@ -529,7 +525,7 @@ namespace Component
             {
                 ObjSql.Disconnect();
             }
-            return ret;
+            return 0;
         }
 
         /// <summary>

@@ -395,16 +395,12 @@ namespace Component
         /// </summary>
         public int SelectConclusionPaperCategoryIDbyCategoryNameURL(string ConclusionPaperCategoryNameURL)
         {
-            // This local variable hides the ConclusionPaperCategoryID property. The property is
-            // never changed by this method.
-            int ConclusionPaperCategoryID = 0;
             SqlParameter[] Param = new SqlParameter[2];
             try
             {
                 Param[0] = new SqlParameter("@Action", "SelectConclusionPaperCategoryIDbyCategoryNameURL");
                 Param[1] = new SqlParameter("@ConclusionPaperCategoryNameURL", ConclusionPaperCategoryNameURL);
-                ConclusionPaperCategoryID = Convert.ToInt32(ObjSql.GetScalarProc("Mst_Sp_ConclusionPaperCategory", Param));
-                return ConclusionPaperCategoryID;
+                return Convert.ToInt32(ObjSql.GetScalarProc("Mst_Sp_ConclusionPaperCategory", Param));
             }
             catch (Exception ex)
             {
@@ -414,7 +410,7 @@ namespace Component
             {
                 ObjSql.Disconnect();
             }
-            return ConclusionPaperCategoryID;
+            return 0;
         }
 
         #endregion

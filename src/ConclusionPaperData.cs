@@ -308,9 +308,6 @@ namespace Component
         /// </summary>
         public int SelectConclusionPaperIDbyCategoryIDAndNameURL(string ConclusionPaperTitleURL)
         {
-            // Starts at 0, so the method returns 0 when the call throws before the value is
-            // assigned.
-            int conclusionPaperId = 0;
             System.Data.SqlClient.SqlParameter[] Param = new System.Data.SqlClient.SqlParameter[4];
             try
             {
@@ -321,8 +318,7 @@ namespace Component
                 // Convert.ToInt32 turns a null scalar into 0. A DBNull or non-numeric result
                 // throws instead, and the catch then leaves the return value at 0. For example, a
                 // row with id 42 returns 42, while any failure returns 0.
-                conclusionPaperId = Convert.ToInt32(ObjSql.GetScalarProc("Mst_Sp_ConclusionPaperData", Param));
-                return conclusionPaperId;
+                return Convert.ToInt32(ObjSql.GetScalarProc("Mst_Sp_ConclusionPaperData", Param));
             }
             catch (Exception ex)
             {
@@ -332,7 +328,7 @@ namespace Component
             {
                 ObjSql.Disconnect();
             }
-            return conclusionPaperId;
+            return 0;
         }
         #region "Front End"
         /// <summary>

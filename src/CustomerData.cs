@@ -518,9 +518,7 @@ namespace Component
                 arrPara[0] = new SqlParameter("@Action", "UpdateDataStatusByAjaxType");
                 arrPara[1] = new SqlParameter("@WhereIDData", this.WhereIDData);
                 arrPara[2] = new SqlParameter("@WhereActiveStatus", this.WhereActiveStatus);
-                int Result = ObjSql.ExcuteProce("Mst_Sp_CustomerData", arrPara);
-
-                return Result;
+                return ObjSql.ExcuteProce("Mst_Sp_CustomerData", arrPara);
             }
             catch (Exception ex)
             {
@@ -540,8 +538,7 @@ namespace Component
                 arrPara[0] = new SqlParameter("@Action", "DeleteDataByAjaxType");
                 arrPara[1] = new SqlParameter("@WhereIDData", this.WhereIDData);
 
-                int intResult = ObjSql.ExcuteProce("Mst_Sp_CustomerData", arrPara);
-                return intResult;
+                return ObjSql.ExcuteProce("Mst_Sp_CustomerData", arrPara);
             }
             catch (Exception ex)
             {
@@ -611,8 +608,7 @@ namespace Component
                 arrPara[11] = new SqlParameter("@UpdatedBy", this.UpdatedBy);
                 arrPara[12] = new SqlParameter("@UpdatedOn", this.UpdatedOn);
 
-                int intResult = ObjSql.ExcuteProce("Mst_Sp_CustomerData", arrPara);
-                return intResult;
+                return ObjSql.ExcuteProce("Mst_Sp_CustomerData", arrPara);
 
             }
             catch (Exception ex)
@@ -635,8 +631,7 @@ namespace Component
                 arrPara[2] = new SqlParameter("@CustomerID", this.CustomerID);
                 arrPara[3] = new SqlParameter("@CustomerGrade", this.CustomerGrade);
 
-                int intResult = ObjSql.ExcuteProce("Mst_Sp_CustomerData", arrPara);
-                return intResult;
+                return ObjSql.ExcuteProce("Mst_Sp_CustomerData", arrPara);
             }
             catch (Exception ex)
             {
@@ -710,8 +705,7 @@ namespace Component
                 arrPara[9] = new SqlParameter("@CustomerModeOfCommunication", this.CustomerModeOfCommunication);
                 arrPara[10] = new SqlParameter("@ActiveStatus", this.ActiveStatus);
                 arrPara[11] = new SqlParameter("@RegistrationDate", this.RegistrationDate);
-                int intResult = ObjSql.ExcuteProce("Mst_Sp_CustomerData", arrPara);
-                return intResult;
+                return ObjSql.ExcuteProce("Mst_Sp_CustomerData", arrPara);
             }
             catch (Exception ex)
             {
@@ -811,8 +805,7 @@ namespace Component
                 arrPara[9] = new SqlParameter("@UpdatedBy", this.UpdatedBy);
                 arrPara[10] = new SqlParameter("@UpdatedOn", this.UpdatedOn);
 
-                int intResult = ObjSql.ExcuteProce("Mst_Sp_CustomerData", arrPara);
-                return intResult;
+                return ObjSql.ExcuteProce("Mst_Sp_CustomerData", arrPara);
 
             }
             catch (Exception ex)
@@ -838,8 +831,7 @@ namespace Component
                 arrPara[2] = new SqlParameter("@CustomerDP", this.CustomerDP);
                 arrPara[3] = new SqlParameter("@UpdatedBy", this.UpdatedBy);
 
-                int intResult = ObjSql.ExcuteProce("Mst_Sp_CustomerData", arrPara);
-                return intResult;
+                return ObjSql.ExcuteProce("Mst_Sp_CustomerData", arrPara);
             }
             catch (Exception ex)
             {

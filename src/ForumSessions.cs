@@ -435,10 +435,6 @@ namespace Component
         /// </summary>
         public int SelectForumSessionsIDbyForumSessionsTitleUrl(string ForumSessionsTitleUrl)
         {
-            // This local hides the ForumSessionsID property, which this method leaves unchanged.
-            // It starts at 0, so 0 comes back when the call fails and the error is published.
-            Int32 ForumSessionsID = 0;
-
             SqlParameter[] param = new SqlParameter[3];
             try
             {
@@ -450,8 +446,7 @@ namespace Component
 
                 // Convert.ToInt32 turns a null scalar into 0, so 0 also means no session was
                 // found.
-                ForumSessionsID = Convert.ToInt32(ObjSql.GetScalarProc("Mst_Sp_ForumSessions", param));
-                return ForumSessionsID;
+                return Convert.ToInt32(ObjSql.GetScalarProc("Mst_Sp_ForumSessions", param));
             }
             catch (Exception ex)
             {
@@ -461,7 +456,7 @@ namespace Component
             {
                 ObjSql.Disconnect();
             }
-            return ForumSessionsID;
+            return 0;
         }
 
         /// <summary>

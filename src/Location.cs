@@ -240,19 +240,16 @@ namespace Component
             return 0;
         }
         /// <summary>
-        /// If the call throws, the error is published and Str is returned still holding
-        /// String.Empty.
+        /// If the call throws, the error is published and String.Empty is returned.
         /// </summary>
         public String SelectPincodeByLocationID()
         {
-            String Str = String.Empty;
             SqlParameter[] ArrPara = new SqlParameter[2];
             try
             {
                 ArrPara[0] = new SqlParameter("@Action", "SelectPincodeByLocationID");
                 ArrPara[1] = new SqlParameter("@LocationID", LocationID);
-                Str = ObjSql.GetScalarProc("Mst_Sp_location", ArrPara);
-                return Str;
+                return ObjSql.GetScalarProc("Mst_Sp_location", ArrPara);
             }
             catch (Exception ex)
             {
@@ -262,7 +259,7 @@ namespace Component
             {
                 ObjSql.Disconnect();
             }
-            return Str;
+            return String.Empty;
         }
         /// <summary>
         /// The finally block sets ObjSql and ObjEx to null, so any later method call on this same
@@ -292,14 +289,12 @@ namespace Component
 
         public String SelectPincodeByLocationID1()
         {
-            String Str = String.Empty;
             SqlParameter[] ArrPara = new SqlParameter[2];
             try
             {
                 ArrPara[0] = new SqlParameter("@Action", "SelectPincodeByLocationID");
                 ArrPara[1] = new SqlParameter("@LocationID", LocationID);
-                Str = ObjSql.GetScalarProc("Mst_Sp_location", ArrPara);
-                return Str;
+                return ObjSql.GetScalarProc("Mst_Sp_location", ArrPara);
             }
             catch (Exception ex)
             {
@@ -309,7 +304,7 @@ namespace Component
             {
                 ObjSql.Disconnect();
             }
-            return Str;
+            return String.Empty;
         }
         /// <summary>
         /// Item text and value come from the LocationName and LocationID columns, not from the
