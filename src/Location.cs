@@ -320,7 +320,7 @@ namespace Component
                 ArrPara[2] = new SqlParameter("@CityID", CityID);
                 // @CountryID is always sent as 1 here, whatever the CountryID property holds. Only
                 // StateID and CityID come from the instance.
-                ArrPara[3] = new SqlParameter("@CountryID", (object)1);
+                ArrPara[3] = new SqlParameter("@CountryID", 1);
                 ObjSql.DdBing(DdLocation, "Mst_Sp_location", "LocationName", "LocationID", ArrPara);
             }
             catch (Exception ex)
