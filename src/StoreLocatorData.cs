@@ -56,15 +56,12 @@ namespace Component
             get { return _LocationID; }
             set { _LocationID = value; }
         }
-        /// <summary>
-        /// The value is taken once, when the object is created, and in UTC. An object kept and
-        /// reused sends that first time, not the time of the save.
-        /// </summary>
         public int _activeStatus = 0;
         public string _updatedby = string.Empty;
         /// <summary>
-        /// Records filled from the database should set this themselves; otherwise the construction
-        /// time is sent.
+        /// The value is taken once, when the object is created, and in UTC. An object kept and
+        /// reused sends that first time, not the time of the save. Records filled from the
+        /// database should set this themselves.
         /// </summary>
         public DateTime _updatedon = DateTime.UtcNow;
         private int _DisplayOrder = 0;
